@@ -1,0 +1,62 @@
+using System.Linq;
+using System.Windows.Forms;
+using Adatbazis;
+using ClassExtensions;
+
+namespace Ber
+{
+    /// <summary>
+    /// A főablak: az aktuális vállalat, a személyei a jogviszonyaikkal, és a feladatok menüje
+    /// </summary>
+    public class FoForm : OsForm
+    {
+        readonly MenuStrip menu = new MenuStrip();
+        readonly Label vallalatLabel = new Label { Dock = DockStyle.Top, Height = 40 };
+        internal readonly DataGridView jogviszonyGrid = new DataGridView
+        {
+            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false,
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
+        };
+
+        public FoForm()
+        {
+            Text = "Bér";
+            Width = 900;
+            Height = 600;
+            jogviszonyGrid.Columns.Add("Nev", "Név");
+            jogviszonyGrid.Columns.Add("Adoazonosito", "Adóazonosító");
+            jogviszonyGrid.Columns.Add("Jogviszony", "Jogviszony");
+            jogviszonyGrid.Columns.Add("Jelleg", "Jelleg");
+            jogviszonyGrid.Columns.Add("Belepes", "Belépés");
+            jogviszonyGrid.Columns.Add("Kilepes", "Kilépés");
+            Controls.Add(jogviszonyGrid);
+            Controls.Add(vallalatLabel);
+            Controls.Add(menu);
+            MainMenuStrip = menu;
+            Frissit();
+        }
+
+        /// <summary>A kijelölt sor személye</summary>
+        public SZEMELY KivalasztottSzemely => (jogviszonyGrid.CurrentRow?.Tag as SZEMELY) ?? (jogviszonyGrid.CurrentRow?.Tag as JOGVISZONY)?.SZEMELY;
+
+        /// <summary>A kijelölt sor jogviszonya</summary>
+        public JOGVISZONY KivalasztottJogviszony => jogviszonyGrid.CurrentRow?.Tag as JOGVISZONY;
+
+        public void Frissit()
+        {
+            vallalatLabel.Text = DB.vallalat.VNEV + " (azonosító: " + Globalis.AktualisVAzon + ", adószám: " + DB.vallalat.ADOSZAM + ")\n"
+                + "Számfejtési dátum: " + Globalis.AktualisSzamfejtesiDatum.toStringSpecHu(true) + " (" + Globalis.szamfejtesiEv + ")   Felhasználó: " + Globalis.Felhasznalo.Nev;
+            jogviszonyGrid.Rows.Clear();
+            foreach (var sz in DB.vallalat.SZEMELY.OrderBy(s => s.VEZNEV).ThenBy(s => s.UTONEV))
+            {
+                string nev = Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani);
+                if (sz.JOGVISZONY.Count == 0)
+                    jogviszonyGrid.Rows[jogviszonyGrid.Rows.Add(nev, sz.ADOAZON)].Tag = sz;
+                foreach (var j in sz.JOGVISZONY.OrderBy(j => j.JOGAZON))
+                    jogviszonyGrid.Rows[jogviszonyGrid.Rows.Add(nev, sz.ADOAZON, j.JOGAZON, j.FoglalkozasJellege,
+                        j.BELEPES.toStringSpecHu(false), j.KILEPES.toStringSpecHu(false))].Tag = j;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Installs what is missing (Mono, Xvfb, PostgreSQL), starts PostgreSQL and makes the database role "ber".
+set -e
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v pg_ctlcluster >/dev/null; then
+  apt-get update -q
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -q mono-complete xvfb xauth postgresql >/dev/null
+fi
+cluster=$(pg_lsclusters -h | head -n 1)
+[ -n "$cluster" ] || { pg_createcluster 15 main >/dev/null; cluster=$(pg_lsclusters -h | head -n 1); }
+set -- $cluster
+[ "$4" = online ] || pg_ctlcluster "$1" "$2" start
+su postgres -c "psql -q -tc \"SELECT 1 FROM pg_roles WHERE rolname='ber'\"" | grep -q 1 \
+  || su postgres -c "psql -q -c \"CREATE ROLE ber LOGIN CREATEDB PASSWORD 'ber'\""
