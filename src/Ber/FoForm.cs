@@ -34,6 +34,7 @@ namespace Ber
             Controls.Add(vallalatLabel);
             Controls.Add(menu);
             MainMenuStrip = menu;
+            menu.Items.Add("Számfejtés", null, (o, e) => MessageBox.Show(SzamfejtesFuttatasa() + " számfejtési sor kiszámítva.", "Számfejtés"));
             Frissit();
         }
 
@@ -42,6 +43,23 @@ namespace Ber
 
         /// <summary>A kijelölt sor jogviszonya</summary>
         public JOGVISZONY KivalasztottJogviszony => jogviszonyGrid.CurrentRow?.Tag as JOGVISZONY;
+
+        /// <summary>Az aktuális hónap számfejtési sorai</summary>
+        public System.Collections.Generic.List<SZAMFEJT> HaviSzamfejtesek()
+        {
+            return DB.Jogviszonyok().SelectMany(j => j.SZAMFEJT)
+                .Where(sz => sz.AKTUALIS && !sz.HOKOZI && sz.SzamfejtesKezdet.Year == Globalis.szamfejtesiEv && sz.IDOSZAK == Globalis.AktualisSzamfejtesiDatum.Month)
+                .ToList();
+        }
+
+        public int SzamfejtesFuttatasa()
+        {
+            var sorok = HaviSzamfejtesek();
+            foreach (var sz in sorok)
+                new SzamfejtesAlkalmazott(sz).Szamol();
+            DB.SaveDB();
+            return sorok.Count;
+        }
 
         public void Frissit()
         {

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using static Ber.Adatbazis;
+using Adatbazis;
 using static ClassExtensions.MyExtensions;
 
 namespace Ber

@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using ClassExtensions;
+
+namespace Ber
+{
+    public abstract partial class Szamfejtes
+    {
+        /// <summary>A számfejtett sor</summary>
+        protected SZAMFEJT szDB;
+
+        protected DateTime SzamfejtesKezdet => szDB.SzamfejtesKezdet;
+        protected DateTime SzamfejtesVeg => szDB.SzamfejtesVeg;
+        protected int honap => szDB.IDOSZAK;
+
+        protected Szamfejtes(SZAMFEJT sz)
+        {
+            szDB = sz;
+        }
+
+        public abstract void Szamol();
+
+        /// <summary>Nyugdíjas alkalmazott: a foglalkoztatás módja nyugdíjas</summary>
+        public static bool NyugdijasAlkalmazottF(SZAMFEJT sz)
+        {
+            return AlkalmazottJellegek.Contains(sz.FOGJEL) && sz.FOGMOD == Allando.FoglalkoztatasModja.Nyugdijas3;
+        }
+
+        /// <summary>Vett-e igénybe a sor szociális hozzájárulási adó kedvezményt</summary>
+        public static bool VaneIgenybevettSzochoKedv(SZAMFEJT sz)
+        {
+            return new[] { sz.SzochoKedv000SzazAlap, sz.SzochoKedv050SzazAlap, sz.MegvaltozottMunkakepessegKedvOsszeg,
+                           sz.Alatt25PalyakezdoKedvOsszeg, sz.TartosAllaskeresoKedvOsszeg, sz.GyedetKovetoKedvOsszeg,
+                           sz.GyedetKoveto3GYKedvOsszeg, sz.SzabadValZonaKedvOsszeg, sz.SzochoKedv_KozfoglalkoztatasiKedvOsszeg,
+                           sz.KutatokUtaniKedvOsszeg, sz.DoktorjeloltUtaniKedvOsszeg, sz.VedettKoruKedvOsszeg,
+                           sz.MunkaeroPiacraKedvOsszeg, sz.MunkaeroPiacra3GyerKedvOsszeg, sz.SzakkepzNemIgenyloMunkKedvOsszeg }
+                   .Any(k => k != null);
+        }
+    }
+
+    /// <summary>
+    /// Alkalmazott számfejtése: a megváltozott munkaképességűek kedvezményei és a levonások szétosztása
+    /// </summary>
+    public class SzamfejtesAlkalmazott : Szamfejtes
+    {
+        public SzamfejtesAlkalmazott(SZAMFEJT sz) : base(sz) { }
+
+        public static bool VanEKHOSzerintAdozoResz(SZAMFEJT sz)
+        {
+            return sz.EKHOsJovedelem != 0 || sz.SZEJUT.Any(s => s.EKHOsJovedelem != 0);
+        }
+
+        public override void Szamol()
+        {
+            decimal szochoKedvezmeny = 0;
+            if (!SzocHoKedv_MegvaltozottMunkakepesseg(ref szochoKedvezmeny, szDB.SzocHoAdoAlap))
+            {
+                szDB.MegvaltozottMunkakepessegKedvOsszeg = null;
+                szDB.SzochoKedv000SzazAlap = null;
+                szDB.SzochoKedvDatumtol = szDB.SzochoKedvDatumig = null;
+            }
+            szDB.SzocHoOsszeg = (szDB.SzocHoAdoAlap * Allando.SzocialHozzajarulasiAdoSzazalekH(honap) / 100).Kerekit() - szochoKedvezmeny.Kerekit();
+
+            decimal? szakkepzesiKedvezmeny = null;
+            if (!SzakkepzesiHozzajarulas_MegvaltozottMunkakepesseg(ref szakkepzesiKedvezmeny, szDB.OsszesBer))
+                szDB.SzakkepzesiJarulekKedvAlap = null;
+
+            decimal? kivaKedvezmeny = null;
+            if (!KIVA_MegvaltozottMunkakepesseg(ref kivaKedvezmeny, szDB.OsszesBer))
+                szDB.KIVAMegvaltozottMunkakepessegKedvOsszeg = szDB.KIVAKedvAlap = null;
+
+            LevonasSzetosztas();
+        }
+    }
+}
