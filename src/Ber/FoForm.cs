@@ -35,6 +35,7 @@ namespace Ber
             Controls.Add(menu);
             MainMenuStrip = menu;
             menu.Items.Add("Számfejtés", null, (o, e) => MessageBox.Show(SzamfejtesFuttatasa() + " számfejtési sor kiszámítva.", "Számfejtés"));
+            menu.Items.Add("EFO import", null, (o, e) => EFOImport());
             Frissit();
         }
 
@@ -59,6 +60,34 @@ namespace Ber
                 new SzamfejtesAlkalmazott(sz).Szamol();
             DB.SaveDB();
             return sorok.Count;
+        }
+
+        void EFOImport()
+        {
+            using (var dlg = new OpenFileDialog { Filter = "CSV állomány (*.csv)|*.csv|Minden állomány (*.*)|*.*" })
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                var olvaso = new EFOCSVOlvaso(dlg.FileName);
+                var sorok = olvaso.Beolvas(dlg.FileName);
+                using (var f = new EFOImportForm(sorok, olvaso.UjSzemelyekSzama))
+                    if (f.ShowDialog(this) == DialogResult.Yes)
+                        EFOSzemelyekFelvetele(olvaso, sorok);
+            }
+        }
+
+        /// <summary>A hibátlan sorok közül a vállalatnál még nem szereplő személyek felvétele</summary>
+        public int EFOSzemelyekFelvetele(EFOCSVOlvaso olvaso, System.Collections.Generic.List<EFOCSVOlvaso.EFOSor> sorok)
+        {
+            int db = 0;
+            foreach (var s in sorok.Where(s => s.FeldolgozasiEredmeny.NullOrEmpty()))
+                if (!DB.vallalat.SZEMELY.Any(sz => sz.ADOAZON == s.Adoazonosito))
+                {
+                    olvaso.SzemelyHozzád(s);
+                    db++;
+                }
+            Frissit();
+            return db;
         }
 
         public void Frissit()

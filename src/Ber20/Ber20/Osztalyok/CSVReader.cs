@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Linq;
 using ClassExtensions;
-using Ber.DataSetek;
 using Ber.Tábla;
 
 namespace Ber

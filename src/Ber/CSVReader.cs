@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Ber.Konstans;
+
+namespace Ber
+{
+    /// <summary>
+    /// Pontosvesszővel (vagy más jellel) tagolt állományok olvasása, és a programmal szállított listák
+    /// </summary>
+    public static class CSVReader
+    {
+        static List<Orszag> orszag;
+        static List<Tábla.Kozterulet> kozterulet;
+        static List<Iranyitoszam> iranyitoszam;
+
+        static List<string[]> Lista(string nev)
+        {
+            return OlvasCSVFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Adatok", nev), ';').Skip(1).ToList();
+        }
+
+        public static List<Orszag> Orszag =>
+            orszag ?? (orszag = Lista("orszag.csv").Select(s => new Orszag { AllamNev = s[0], OrszagAzon = s[1] }).ToList());
+
+        public static List<Tábla.Kozterulet> Kozterulet =>
+            kozterulet ?? (kozterulet = Lista("kozterulet.csv").Select(s => new Tábla.Kozterulet { Nev = s[0] }).ToList());
+
+        public static List<Iranyitoszam> Iranyitoszam =>
+            iranyitoszam ?? (iranyitoszam = Lista("iranyitoszam.csv").Select(s => new Iranyitoszam { Szam = s[0], Varos = s[1] }).ToList());
+
+        /// <summary>Az állomány sorai mezőkre bontva; az idézőjeles mező egészben marad ("" = ")</summary>
+        public static List<string[]> OlvasCSVFile(string fileName, char separator)
+        {
+            var sorok = new List<string[]>();
+            foreach (string sor in File.ReadAllLines(fileName, Encoding.UTF8).Where(s => s.Trim() != ""))
+            {
+                var mezok = new List<string>();
+                var mezo = new StringBuilder();
+                bool idezet = false;
+                for (int i = 0; i < sor.Length; i++)
+                {
+                    char c = sor[i];
+                    if (c == '"' && idezet && i + 1 < sor.Length && sor[i + 1] == '"') { mezo.Append('"'); i++; }
+                    else if (c == '"') idezet = !idezet;
+                    else if (c == separator && !idezet) { mezok.Add(mezo.ToString()); mezo.Clear(); }
+                    else mezo.Append(c);
+                }
+                mezok.Add(mezo.ToString());
+                sorok.Add(mezok.ToArray());
+            }
+            return sorok;
+        }
+    }
+}
