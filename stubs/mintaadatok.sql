@@ -45,6 +45,9 @@ INSERT INTO "SZEJUT" ("SZEJUTAZON","SZAMFAZON","EGYEBAZON","SzamitasiMod","Adatl
  (1,101,1,'3',NULL,10000,0,false),(2,102,1,'3',NULL,10000,0,false),
  (3,6,2,'1','1',50000,50000,false),(4,6,3,'1','1',20000,8000,false),(5,6,4,'2','167',100000,100000,true);
 UPDATE "SZAMFEJT" SET "NemOsszevonandoSZJA_"=15000 WHERE "SZAMFAZON"=6;
+UPDATE "SZAMFEJT" SET "CsaladiKedvTermbenijarOsszeg"=COALESCE("CsaladiKedvTermbenijarOsszeg",0),
+  "CsaladiKedvPenzbenijarOsszeg"=0, "CsaladiKedvNyugdijjarOsszeg"=0, "Anya4GyermekSZJAKedvAtalanyOsszeg"=0,
+  "HazasKedvezmenyErteke"=0, "EltartottKedvezmenyErteke"=COALESCE("EltartottKedvezmenyErteke",0), "SzemelyiKedvMerteke"=0;
 
 INSERT INTO "SZNEMREND" ("SZNEMRENDAZON","SZAMFAZON","AdatlapSor","OSSZEG") VALUES (1,103,'2',20000);
 INSERT INTO "SZTBEL" ("SZTBELAZON","SZAMFAZON","ELLATAS","NyugdijJarKoteles") VALUES (1,104,30000,true);

@@ -36,6 +36,7 @@ namespace Ber
             MainMenuStrip = menu;
             menu.Items.Add("Számfejtés", null, (o, e) => MessageBox.Show(SzamfejtesFuttatasa() + " számfejtési sor kiszámítva.", "Számfejtés"));
             menu.Items.Add("EFO import", null, (o, e) => EFOImport());
+            menu.Items.Add("Kilépő adatlap", null, (o, e) => { if (KivalasztottJogviszony != null) MessageBox.Show("Az adatlap elkészült: " + KilepoAdatlap(KivalasztottJogviszony), "Kilépő adatlap"); });
             Frissit();
         }
 
@@ -88,6 +89,14 @@ namespace Ber
                 }
             Frissit();
             return db;
+        }
+
+        public string KilepoAdatlap(JOGVISZONY jv)
+        {
+            var riport = new KilepoAdatlapRiport(new System.Collections.Generic.List<int> { jv.JOGAZON });
+            riport.Szamol(true);
+            riport.Letrehoz();
+            return riport.Ment("Adatlap_" + jv.SZEMELY.ADOAZON + "_" + jv.JOGAZON + ".rtf");
         }
 
         public void Frissit()
