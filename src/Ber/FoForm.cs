@@ -36,6 +36,9 @@ namespace Ber
             MainMenuStrip = menu;
             menu.Items.Add("Számfejtés", null, (o, e) => MessageBox.Show(SzamfejtesFuttatasa() + " számfejtési sor kiszámítva.", "Számfejtés"));
             menu.Items.Add("EFO import", null, (o, e) => EFOImport());
+            menu.Items.Add("Bírósági végzés (MIL lap)", null, (o, e) => { if (KivalasztottJogviszony != null) BirosagiVegzes(KivalasztottJogviszony, true); });
+            menu.Items.Add("Tartozásigazolás", null, (o, e) => { if (KivalasztottJogviszony != null) BirosagiVegzes(KivalasztottJogviszony, false); });
+            menu.Items.Add("Egyéb kifizetések igazolása", null, (o, e) => { if (KivalasztottJogviszony != null) new EgyebKifizetesekIgazolas(KivalasztottJogviszony.JOGAZON).Megjelenit(); });
             menu.Items.Add("Kilépő adatlap", null, (o, e) => { if (KivalasztottJogviszony != null) MessageBox.Show("Az adatlap elkészült: " + KilepoAdatlap(KivalasztottJogviszony), "Kilépő adatlap"); });
             Frissit();
         }
@@ -89,6 +92,15 @@ namespace Ber
                 }
             Frissit();
             return db;
+        }
+
+        /// <summary>A jogviszony aktuális számfejtéseinek bírósági határozaton alapuló levonásai</summary>
+        public Form BirosagiVegzes(JOGVISZONY jv, bool MILlap)
+        {
+            var hatarozatok = jv.SZAMFEJT.Where(sz => sz.AKTUALIS && !sz.HOKOZI).SelectMany(sz => sz.SZLEVON).Where(l => l.HatarozatSzam != null)
+                .GroupBy(l => l.HatarozatSzam)
+                .Select(g => new BirosagiVegzesMILRiport.Hatarozat { HatarozatSzam = g.Key, Szoveg = g.First().MEGNEVEZES }).ToList();
+            return new BirosagiVegzesMILRiport(jv.JOGAZON, hatarozatok, MILlap, hatarozatok.Count).Megjelenit();
         }
 
         public string KilepoAdatlap(JOGVISZONY jv)

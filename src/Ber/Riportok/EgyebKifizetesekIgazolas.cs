@@ -75,10 +75,10 @@ namespace Ber
                     Adoalap = sz.Sum(szej => szej.KeziAdoAlap==null?szej.AdoAlap:(decimal)szej.KeziAdoAlap),
                 }).OrderBy(s => s.Key.EGYEBNEV))
             {
-                l.Add(new EgyebReszletek { Megnvezes = x.Key.EGYEBNEV, Ertek = x.Osszeg });
+                l.Add(new EgyebReszletek { Megnvezes = x.Key.EGYEBNEV, Ertek = x.Osszeg ?? 0 });
                 if ((x.Key.LevonhatoEUR ?? 0) != 0)
                 {
-                    l.Add(new EgyebReszletek { Megnvezes = "- ebből adóalap", Ertek = x.Adoalap });
+                    l.Add(new EgyebReszletek { Megnvezes = "- ebből adóalap", Ertek = x.Adoalap ?? 0 });
                 }
             }
 
@@ -96,7 +96,7 @@ namespace Ber
 
             EgyebReszletek er = new EgyebReszletek();
             er.Megnvezes = "Összevonandó SZJA-alap (kedvezmények nélkül)";
-            er.Ertek = sz_osszevonando_SZJA_alap_kedv_nelkul;
+            er.Ertek = sz_osszevonando_SZJA_alap_kedv_nelkul ?? 0;
 
             if (sz_HazasKedvezmenyErteke>0 || sz_EltartottKedvezmenyErteke>0 || sz_Anya4GyermekSZJAKedvOsszeg>0)
             {
@@ -110,12 +110,12 @@ namespace Ber
 
             if (sz_EltartottKedvezmenyErteke>0)
             {
-                l.Add(new EgyebReszletek { Megnvezes = "- Családi kedvezmény", Ertek = sz_EltartottKedvezmenyErteke });
+                l.Add(new EgyebReszletek { Megnvezes = "- Családi kedvezmény", Ertek = sz_EltartottKedvezmenyErteke ?? 0 });
             }
 
             if (sz_HazasKedvezmenyErteke > 0)
             {
-                l.Add(new EgyebReszletek { Megnvezes = "- Első házasok kedvezménye", Ertek = sz_HazasKedvezmenyErteke });
+                l.Add(new EgyebReszletek { Megnvezes = "- Első házasok kedvezménye", Ertek = sz_HazasKedvezmenyErteke ?? 0 });
             }
 
             var sz_osszevonando_SZJA_alap = szejutok.Sum(s => s.SZAMFEJT.SZJAAlap);
@@ -126,10 +126,10 @@ namespace Ber
 
             if (sz_SzemelyiKedvMerteke> 0)
             {
-                l.Add(new EgyebReszletek { Megnvezes = "- Személyi kedvezmény", Ertek = sz_SzemelyiKedvMerteke });
+                l.Add(new EgyebReszletek { Megnvezes = "- Személyi kedvezmény", Ertek = sz_SzemelyiKedvMerteke ?? 0 });
             }
 
-            l.Add(new EgyebReszletek { Megnvezes = "Összes levont SZJA-előleg", Ertek = szamfejt.Sum(s => s.SZJAMerteke) });
+            l.Add(new EgyebReszletek { Megnvezes = "Összes levont SZJA-előleg", Ertek = szamfejt.Sum(s => s.SZJAMerteke) ?? 0 });
 
             l.Add(new EgyebReszletek { });
 
@@ -149,7 +149,7 @@ namespace Ber
 
             l.Add(new EgyebReszletek { });
 
-            l.Add(new EgyebReszletek { Megnvezes = "Nyugdíjjárulék alap", Ertek = szamfejt.Sum(s => s.NyugdijJarulekAlap) });
+            l.Add(new EgyebReszletek { Megnvezes = "Nyugdíjjárulék alap", Ertek = szamfejt.Sum(s => s.NyugdijJarulekAlap) ?? 0 });
             l.Add(new EgyebReszletek { Megnvezes = "Nyugdíjjárulék", Ertek = szamfejt.Sum(s => s.NyugdijjJarulekOsszeg) });
             l.Add(new EgyebReszletek { Megnvezes = "Egészségbiztosítási járulék alap", Ertek = szamfejt.Sum(s => s.PenzbeliEgeszsegBiztJarulekAlap) });
             l.Add(new EgyebReszletek { Megnvezes = "Egészségbiztosítási járulék", Ertek = szamfejt.Sum(s => s.PenzbeliEgeszsegBiztJarulekOsszeg + s.TermEgeszsegBiztJarulekOsszeg) });
@@ -159,7 +159,7 @@ namespace Ber
             l.Add(new EgyebReszletek { Megnvezes = "Osztalék kifizetés éve szerint" });
             var sz_OsztalekKifizetesEveSzerint = szamfejt.SelectMany(o => o.SZEJUT).Where(s => s.OsztalekTipus).Sum(s => s.KeziOsszeg == null ? s.OSSZEG : (decimal)s.KeziOsszeg);
 
-            l.Add(new EgyebReszletek { Megnvezes = Globalis.szamfejtesiEv + ". évre", Ertek = sz_OsztalekKifizetesEveSzerint });
+            l.Add(new EgyebReszletek { Megnvezes = Globalis.szamfejtesiEv + ". évre", Ertek = sz_OsztalekKifizetesEveSzerint ?? 0 });
 
             ReportDataSource2.Value = l;
 
