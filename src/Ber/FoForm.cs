@@ -39,6 +39,7 @@ namespace Ber
             menu.Items.Add("Bírósági végzés (MIL lap)", null, (o, e) => { if (KivalasztottJogviszony != null) BirosagiVegzes(KivalasztottJogviszony, true); });
             menu.Items.Add("Tartozásigazolás", null, (o, e) => { if (KivalasztottJogviszony != null) BirosagiVegzes(KivalasztottJogviszony, false); });
             menu.Items.Add("Egyéb kifizetések igazolása", null, (o, e) => { if (KivalasztottJogviszony != null) new EgyebKifizetesekIgazolas(KivalasztottJogviszony.JOGAZON).Megjelenit(); });
+            menu.Items.Add("08 bevallás", null, (o, e) => MessageBox.Show("A bevallás elkészült: " + Bevallas08(), "08 bevallás"));
             menu.Items.Add("Kilépő adatlap", null, (o, e) => { if (KivalasztottJogviszony != null) MessageBox.Show("Az adatlap elkészült: " + KilepoAdatlap(KivalasztottJogviszony), "Kilépő adatlap"); });
             Frissit();
         }
@@ -101,6 +102,13 @@ namespace Ber
                 .GroupBy(l => l.HatarozatSzam)
                 .Select(g => new BirosagiVegzesMILRiport.Hatarozat { HatarozatSzam = g.Key, Szoveg = g.First().MEGNEVEZES }).ToList();
             return new BirosagiVegzesMILRiport(jv.JOGAZON, hatarozatok, MILlap, hatarozatok.Count).Megjelenit();
+        }
+
+        public string Bevallas08()
+        {
+            var ny = new Nyomtatvany08(Globalis.szamfejtesiEv, Globalis.AktualisSzamfejtesiDatum.Month);
+            ny.Kitolt();
+            return ny.Ment();
         }
 
         public string KilepoAdatlap(JOGVISZONY jv)
