@@ -78,6 +78,70 @@ namespace Ber
             public const string GarantalberminimumG = "G";
         }
 
+        public class KodElem
+        {
+            public KodElem(string azon, string szoveg)
+            {
+                Azon = azon;
+                Szoveg = szoveg;
+            }
+
+            public string Azon { get; }
+            public string Szoveg { get; }
+        }
+
+        /// <summary>Kódlista: azonosító és szöveg párok</summary>
+        public abstract class KodLista : System.Collections.Generic.List<KodElem>
+        {
+            protected void Kod(string azon, string szoveg) => Add(new KodElem(azon, szoveg));
+        }
+
+        public class SZJAIgazolasTipus : KodLista
+        {
+            public const string Munkaltatoi_M = "M";
+            public const string Kifizetoi_K = "K";
+            public const string Egyeb_E = "E";
+
+            public SZJAIgazolasTipus()
+            {
+                Kod(Munkaltatoi_M, "Munkáltatói adómegállapítás");
+                Kod(Kifizetoi_K, "Kifizetői igazolás");
+                Kod(Egyeb_E, "Egyéb (megszűnt jogviszony)");
+            }
+        }
+
+        public class SZJASzolgaltatasJelleg : KodLista
+        {
+            public const string Eredeti_E = "E";
+
+            public SZJASzolgaltatasJelleg()
+            {
+                Kod(Eredeti_E, "Eredeti");
+                Kod("H", "Helyesbítő");
+            }
+        }
+
+        public class SZJAK91Jogviszony : KodLista
+        {
+            public const string SZJAK91_Szemelyes_1 = "1";
+
+            public SZJAK91Jogviszony()
+            {
+                Kod(SZJAK91_Szemelyes_1, "Személyesen közreműködő");
+                Kod("2", "Nem személyesen közreműködő");
+            }
+        }
+
+        public class SZJAK71 : KodLista
+        {
+            public SZJAK71()
+            {
+                Kod("1", "Önkéntes kölcsönös nyugdíjpénztár");
+                Kod("2", "Önkéntes kölcsönös egészségpénztár");
+                Kod("3", "Önkéntes kölcsönös önsegélyező pénztár");
+            }
+        }
+
         public static DateTime EvElsoNapja => new DateTime(Globalis.szamfejtesiEv, 1, 1);
 
         public static DateTime EvUtolsoNapja => new DateTime(Globalis.szamfejtesiEv, 12, 31);

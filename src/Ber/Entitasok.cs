@@ -178,7 +178,7 @@ namespace Ber
         public decimal? K91Hatar125N2 { get; set; }
         public decimal? K91Hatar125N3 { get; set; }
         public decimal? K91Hatar125N4 { get; set; }
-        public string K110Iranyitoszam { get; set; }
+        public string K110Iranyitoszam { get; set; } = ""; // Mono: a MaskedTextBox nem fogad null szöveget
         public string K110Helyseg { get; set; }
         public string K110KozteruletNeve { get; set; }
         public string K110KozteruletJellege { get; set; }
@@ -186,7 +186,7 @@ namespace Ber
         public string K110Epulet { get; set; }
         public string K110Lepcsohaz { get; set; }
         public string K110Emelet { get; set; }
-        public string K110Ajto { get; set; }
+        public string K110Ajto { get; set; } = "";
 
         /// <summary>Az entitás állapota a kontextusban</summary>
         [NotMapped]

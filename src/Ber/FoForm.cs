@@ -40,6 +40,7 @@ namespace Ber
             menu.Items.Add("Tartozásigazolás", null, (o, e) => { if (KivalasztottJogviszony != null) BirosagiVegzes(KivalasztottJogviszony, false); });
             menu.Items.Add("Egyéb kifizetések igazolása", null, (o, e) => { if (KivalasztottJogviszony != null) new EgyebKifizetesekIgazolas(KivalasztottJogviszony.JOGAZON).Megjelenit(); });
             menu.Items.Add("08 bevallás", null, (o, e) => MessageBox.Show("A bevallás elkészült: " + Bevallas08(), "08 bevallás"));
+            menu.Items.Add("SZJA adatlap", null, (o, e) => { if (KivalasztottSzemely != null) SZJAAdatlap(KivalasztottSzemely)?.Show(); });
             menu.Items.Add("Kilépő adatlap", null, (o, e) => { if (KivalasztottJogviszony != null) MessageBox.Show("Az adatlap elkészült: " + KilepoAdatlap(KivalasztottJogviszony), "Kilépő adatlap"); });
             Frissit();
         }
@@ -102,6 +103,24 @@ namespace Ber
                 .GroupBy(l => l.HatarozatSzam)
                 .Select(g => new BirosagiVegzesMILRiport.Hatarozat { HatarozatSzam = g.Key, Szoveg = g.First().MEGNEVEZES }).ToList();
             return new BirosagiVegzesMILRiport(jv.JOGAZON, hatarozatok, MILlap, hatarozatok.Count).Megjelenit();
+        }
+
+        /// <summary>A személy SZJA adatlapja; ha még nincs, előbb a számfejtésből készül</summary>
+        public SZJAAdatszolgaltatasAdatlapForm SZJAAdatlap(SZEMELY szemely)
+        {
+            if (szemely.SzemelySZJAAdat.Count == 0)
+            {
+                new SZJAAdatok().Letrehoz(szemely);
+                DB.SaveDB();
+            }
+            if (szemely.SzemelySZJAAdat.Count == 0)
+            {
+                MessageBox.Show("A személynek nincs az évben számfejtése.", "SZJA adatlap");
+                return null;
+            }
+            var f = new SZJAAdatszolgaltatasAdatlapForm(szemely);
+            f.BezarEvent += Frissit;
+            return f;
         }
 
         public string Bevallas08()

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Windows.Forms;
 
 namespace ClassExtensions
 {
@@ -73,6 +74,23 @@ namespace ClassExtensions
         public static string GetDirectoryNameEx(this string fileNev)
         {
             return Path.GetDirectoryName(fileNev);
+        }
+    
+        /// <summary>Nem kitölthető (vak) cella</summary>
+        public static void VakMezo(this DataGridViewCell cella)
+        {
+            cella.ReadOnly = true;
+            cella.Tag = null;
+            cella.Style.BackColor = System.Drawing.Color.DarkGray;
+        }
+
+        /// <summary>Számított cella: nem szerkeszthető; az összesítő félkövér</summary>
+        public static void SzamitottMezo(this DataGridViewCell cella, bool osszesito)
+        {
+            cella.ReadOnly = true;
+            cella.Style.BackColor = System.Drawing.Color.LightYellow;
+            if (osszesito)
+                cella.Style.Font = new System.Drawing.Font(cella.DataGridView.Font, System.Drawing.FontStyle.Bold);
         }
     }
 }
