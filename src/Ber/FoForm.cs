@@ -10,7 +10,7 @@ namespace Ber
     /// </summary>
     public class FoForm : OsForm
     {
-        readonly MenuStrip menu = new MenuStrip();
+        readonly MenuStrip menu = new MenuStrip { LayoutStyle = ToolStripLayoutStyle.Flow };
         readonly Label vallalatLabel = new Label { Dock = DockStyle.Top, Height = 40 };
         internal readonly DataGridView jogviszonyGrid = new DataGridView
         {

@@ -54,7 +54,7 @@ namespace Ber
         {
             foreach (Control c in szulo.Controls)
             {
-                if (c is TextBoxBase tb)
+                if (c is TextBox tb)
                     tb.Enter += (o, e) => tb.SelectAll();
                 AltalanosEventekBeallitasa(c);
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Adatbazis;
 using ClassExtensions;
@@ -12,16 +11,14 @@ namespace Ber.Tests
     {
         static SZEMELY Szemely(int azon) => DB.vallalat.SZEMELY.First(s => s.SZEMAZON == azon);
 
-        static void Esemeny(Form f, string nev, params object[] parameterek) =>
-            f.GetType().GetMethod(nev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, parameterek);
-
-        static void Beir(Form f, GridViewControl grid, string tag, string ertek)
+        static void Beir(GridViewControl grid, string tag, string ertek)
         {
-            var c = grid.FindCellbyTag(tag);
-            c.Value = ertek;
-            var e = new DataGridViewCellEventArgs(c.ColumnIndex, c.RowIndex);
-            Esemeny(f, "AdatokGridView_CellValidated", grid, e);
-            Esemeny(f, "AdatokGridView_CellEndEdit", grid, e);
+            grid.CurrentCell = grid.FindCellbyTag(tag);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = ertek;
+            grid.EndEdit();
+            grid.CurrentCell = grid.FindCellbyTag("6-B");
+            Application.DoEvents();
         }
 
         [Fact]
@@ -31,26 +28,27 @@ namespace Ber.Tests
             using (var f = fo.SZJAAdatlap(Szemely(5)))
             {
                 f.Show();
+                Application.DoEvents();
                 var grid = (GridViewControl)f.Controls.Find("AdatokGridView", true).Single();
                 Assert.Equal(758000m.toStringHu(), grid.FindCellbyTag("1-D").Value);
                 Assert.Equal(72500m.toStringHu(), grid.FindCellbyTag("65-B").Value);
                 Assert.Equal(700000m.toStringHu(), grid.FindCellbyTag("IV_13-A").Value);
                 decimal osszesen = Segedeszkoz.toDecimal((string)grid.FindCellbyTag("18-D").Value);
 
-                Beir(f, grid, "2-B", "100000");
-                Beir(f, grid, "2-C", "20000");
+                Beir(grid, "2-B", "100000");
+                Beir(grid, "2-C", "20000");
                 Assert.Equal(80000m.toStringHu(), grid.FindCellbyTag("2-D").Value);
                 Assert.Equal((osszesen + 80000m).toStringHu(), grid.FindCellbyTag("18-D").Value);
 
-                Beir(f, grid, "3-B", "abc");
+                Beir(grid, "3-B", "abc");
                 Assert.Equal("Hibás érték!", grid.FindCellbyTag("3-B").ErrorText);
                 ((Button)f.Controls.Find("okButton", true).Single()).PerformClick();
                 Assert.False(f.IsDisposed);
-                Beir(f, grid, "3-B", "");
+                Beir(grid, "3-B", "");
 
                 var irszam = f.Controls.Find("K110CimIrszamTextBox", true).Single();
                 irszam.Text = "6720";
-                Esemeny(f, "K110CimIrszamTextBox_Validated", irszam, EventArgs.Empty);
+                f.ValidateChildren();
                 Assert.Equal("Szeged", f.Controls.Find("K110CimHelysegTextBox", true).Single().Text);
 
                 ((Button)f.Controls.Find("okButton", true).Single()).PerformClick();
