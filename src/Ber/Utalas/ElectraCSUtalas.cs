@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Ber.CustomControls.AtutalasiMegbizasControl;
+using ClassExtensions;
+
+namespace Ber
+{
+    /// <summary>
+    /// Csoportos átutalási (CS) állomány az Electra programnak: 01 fejléc, 02 tételek, 03 lábléc, rögzített hosszú rekordok.
+    /// mkb: az MKB Electrájának (1250-es kódlap); bontás: értéknaponként külön állomány.
+    /// </summary>
+    class ElectraCSUtalas : ElektronikusUtalas
+    {
+        protected struct CSFejlec
+        {
+            public string Rekordtipus;          // 01
+            public string Uzenettipus;          // ATUTAL
+            public string Duplumkod;            // 0
+            public string Kezdemenyezo;         // telephely kódja, 13
+            public string Datum;                // ééééhhnn
+            public string Sorszam;              // 4
+            public string KezdemenyezoSzamla;   // 24
+            public string Erteknap;             // ééééhhnn
+            public string KezdemenyezoNev;      // 35
+        }
+
+        protected struct CSTetel
+        {
+            public string Rekordtipus;          // 02
+            public string Sorszam;              // 6
+            public string Osszeg;               // 10, egész forint
+            public string KedvSzamla;           // 24
+            public string UgyfelAzonosito;      // 24
+            public string KedvNev;              // 35
+            public string Kozlemeny;            // 2 x 35
+        }
+
+        protected struct CSLablec
+        {
+            public string Rekordtipus;          // 03
+            public string TetelSzam;            // 6
+            public string Osszeg;               // 16
+        }
+
+        readonly bool mkb;
+
+        public ElectraCSUtalas(List<AtutalandoElem> atutalandok, bool mkb) : base(atutalandok)
+        {
+            this.mkb = mkb;
+        }
+
+        protected virtual int RekordHossz => 174;
+        protected virtual string Elotag => mkb ? "mkb" : "cs";
+        protected virtual Encoding Kodolas => Encoding.GetEncoding(mkb ? 1250 : 852);
+        protected virtual string Szoveg(string s) => s ?? "";
+        protected virtual string Kezdemenyezo(string telephely) => telephely ?? "";
+
+        public bool Elkeszit(string utvonal, string telephely, bool bontas)
+        {
+            return Keszit(utvonal, telephely, bontas, null);
+        }
+
+        protected bool Keszit(string utvonal, string telephely, bool bontas, DateTime? fejlecDatum)
+        {
+            var csoportok = bontas ? Atutalandok.GroupBy(a => Erteknap(a)).OrderBy(g => g.Key).Select(g => g.ToList()).ToList()
+                                   : new List<List<AtutalandoElem>> { Atutalandok };
+            bool rendben = true;
+            for (int i = 0; i < csoportok.Count; i++)
+            {
+                string nev = FileNev(Elotag, csoportok.Count > 1 ? (i + 1).ToString("D3") : "txt");
+                rendben &= Ment(Path.Combine(utvonal, nev), Rekordok(csoportok[i], telephely, i + 1, fejlecDatum).Select(r => r.FixHossz(RekordHossz)), Kodolas);
+            }
+            return rendben;
+        }
+
+        IEnumerable<string> Rekordok(List<AtutalandoElem> tetelek, string telephely, int sorszam, DateTime? fejlecDatum)
+        {
+            CSFejlec f;
+            f.Rekordtipus = "01";
+            f.Uzenettipus = "ATUTAL";
+            f.Duplumkod = "0";
+            f.Kezdemenyezo = Kezdemenyezo(telephely).FixHossz(13);
+            f.Datum = Globalis.AktualisSzamfejtesiDatum.ToString("yyyyMMdd");
+            f.Sorszam = sorszam.ToString("D4");
+            f.KezdemenyezoSzamla = Szamla(tetelek.Select(t => t.FizetoSzamlaszamFormazott).FirstOrDefault()).FixHossz(24);
+            f.Erteknap = (fejlecDatum ?? tetelek.Select(Erteknap).DefaultIfEmpty(Globalis.AktualisSzamfejtesiDatum).Min()).ToString("yyyyMMdd");
+            f.KezdemenyezoNev = Szoveg(tetelek.Select(t => t.CegNev).FirstOrDefault()).FixHossz(35);
+            yield return f.Rekordtipus + f.Uzenettipus + f.Duplumkod + f.Kezdemenyezo + f.Datum + f.Sorszam + f.KezdemenyezoSzamla + f.Erteknap + f.KezdemenyezoNev;
+
+            int n = 0;
+            foreach (var a in tetelek)
+            {
+                CSTetel t;
+                t.Rekordtipus = "02";
+                t.Sorszam = (++n).ToString("D6");
+                t.Osszeg = Osszeg(a.Osszeg, 10);
+                t.KedvSzamla = Szamla(a.KedvSzamlaszamFormazott).FixHossz(24);
+                t.UgyfelAzonosito = "".FixHossz(24);
+                t.KedvNev = Szoveg(a.Kedvezmenyezett).FixHossz(35);
+                t.Kozlemeny = Szoveg(a.Kozlemeny).FixHossz(70);
+                yield return t.Rekordtipus + t.Sorszam + t.Osszeg + t.KedvSzamla + t.UgyfelAzonosito + t.KedvNev + t.Kozlemeny;
+            }
+
+            CSLablec l;
+            l.Rekordtipus = "03";
+            l.TetelSzam = n.ToString("D6");
+            l.Osszeg = Osszeg(tetelek.Sum(a => (long)a.Osszeg), 16);
+            yield return l.Rekordtipus + l.TetelSzam + l.Osszeg;
+        }
+    }
+
+    /// <summary>A CS állomány bolyi (takarékszövetkezeti) változata: nagybetűs, ékezet nélküli szövegek</summary>
+    class ElectraCSUtalas2 : ElectraCSUtalas
+    {
+        public ElectraCSUtalas2(List<AtutalandoElem> atutalandok) : base(atutalandok, false) { }
+
+        protected override string Elotag => "boly";
+
+        protected override string Szoveg(string s)
+        {
+            var ekezetes = "ÁÉÍÓÖŐÚÜŰ";
+            var ekezettelen = "AEIOOOUUU";
+            return new string((s ?? "").ToUpper(MyExtensions.Hu).Select(c => ekezetes.IndexOf(c) >= 0 ? ekezettelen[ekezetes.IndexOf(c)] : c).ToArray());
+        }
+
+        public bool Elkeszit(string utvonal)
+        {
+            return Elkeszit(utvonal, "", false);
+        }
+    }
+
+    /// <summary>A CS állomány az UniCredit Electrájának: a kezdeményező azonosítója az adószám törzsszáma</summary>
+    class ElectraUnicreditUtalas : ElectraCSUtalas
+    {
+        public ElectraUnicreditUtalas(List<AtutalandoElem> atutalandok) : base(atutalandok, false) { }
+
+        protected override string Elotag => "uni";
+
+        protected override string Kezdemenyezo(string telephely) => (Adatbazis.DB.vallalat.ADOSZAM ?? "").Left(8);
+
+        public bool Elkeszit(string utvonal)
+        {
+            return Elkeszit(utvonal, "", false);
+        }
+    }
+
+    /// <summary>OTP elektronikus csoportos átutalás 178 karakteres rekordokkal; a fejlécben az esedékesség napja</summary>
+    class EOTP178Utalas : ElectraCSUtalas
+    {
+        public EOTP178Utalas(List<AtutalandoElem> atutalandok) : base(atutalandok, false) { }
+
+        protected override int RekordHossz => 178;
+        protected override string Elotag => "otp";
+
+        public bool Elkeszit(string utvonal, DateTime esedekes)
+        {
+            return Keszit(utvonal, "", false, esedekes);
+        }
+    }
+}
