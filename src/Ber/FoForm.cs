@@ -40,6 +40,7 @@ namespace Ber
             menu.Items.Add("Tartozásigazolás", null, (o, e) => { if (KivalasztottJogviszony != null) BirosagiVegzes(KivalasztottJogviszony, false); });
             menu.Items.Add("Egyéb kifizetések igazolása", null, (o, e) => { if (KivalasztottJogviszony != null) new EgyebKifizetesekIgazolas(KivalasztottJogviszony.JOGAZON).Megjelenit(); });
             menu.Items.Add("08 bevallás", null, (o, e) => MessageBox.Show("A bevallás elkészült: " + Bevallas08(), "08 bevallás"));
+            menu.Items.Add("Elektronikus utalás", null, (o, e) => ElektronikusUtalas().Show());
             menu.Items.Add("SZJA adatlap", null, (o, e) => { if (KivalasztottSzemely != null) SZJAAdatlap(KivalasztottSzemely)?.Show(); });
             menu.Items.Add("Kilépő adatlap", null, (o, e) => { if (KivalasztottJogviszony != null) MessageBox.Show("Az adatlap elkészült: " + KilepoAdatlap(KivalasztottJogviszony), "Kilépő adatlap"); });
             Frissit();
@@ -103,6 +104,29 @@ namespace Ber
                 .GroupBy(l => l.HatarozatSzam)
                 .Select(g => new BirosagiVegzesMILRiport.Hatarozat { HatarozatSzam = g.Key, Szoveg = g.First().MEGNEVEZES }).ToList();
             return new BirosagiVegzesMILRiport(jv.JOGAZON, hatarozatok, MILlap, hatarozatok.Count).Megjelenit();
+        }
+
+        /// <summary>A hónap átutalásai: aktuális számfejtési soronként a nettó bér a vállalat számlájáról a személy számlájára</summary>
+        public System.Collections.Generic.List<Ber.CustomControls.AtutalasiMegbizasControl.AtutalandoElem> HaviAtutalasok()
+        {
+            string kozlemeny = Globalis.AktualisSzamfejtesiDatum.ToString("yyyy. MMMM", MyExtensions.Hu) + " havi munkabér";
+            return HaviSzamfejtesek().Where(sz => sz.KIFIZETENDO > 0 && !string.IsNullOrEmpty(sz.JOGVISZONY.SZEMELY.BANKSZ))
+                .Select(sz => new Ber.CustomControls.AtutalasiMegbizasControl.AtutalandoElem
+                {
+                    FizetoSzamlaszamFormazott = DB.vallalat.BANKSZ,
+                    CegNev = DB.vallalat.VNEV,
+                    KedvSzamlaszamFormazott = sz.JOGVISZONY.SZEMELY.BANKSZ,
+                    Kedvezmenyezett = Segedeszkoz.TeljesNev(sz.JOGVISZONY.SZEMELY, Segedeszkoz.NevTipus.Mostani),
+                    KedvezmenyezettCime = Segedeszkoz.TeljesCim(sz.JOGVISZONY.SZEMELY),
+                    Osszeg = sz.KIFIZETENDO,
+                    MegbizasKelte = Globalis.AktualisSzamfejtesiDatum,
+                    Kozlemeny = kozlemeny
+                }).ToList();
+        }
+
+        public ElektronikusUtalasForm ElektronikusUtalas()
+        {
+            return new ElektronikusUtalasForm(HaviAtutalasok());
         }
 
         /// <summary>A személy SZJA adatlapja; ha még nincs, előbb a számfejtésből készül</summary>

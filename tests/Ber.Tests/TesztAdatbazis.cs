@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using Adatbazis;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Storage;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -27,8 +30,10 @@ namespace Ber.Tests
         protected TesztAdatbazis()
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = ClassExtensions.MyExtensions.Hu;
+            // a táblák törlése (az adatbázis eldobása helyett, amit egy autovacuum-folyamat megakadályozhat)
             using (var db = new DbForintBer(Kapcsolat))
-                db.Database.EnsureDeleted();
+                if (db.Database.GetService<IRelationalDatabaseCreator>().Exists())
+                    db.Database.ExecuteSqlRaw("DROP SCHEMA public CASCADE; CREATE SCHEMA public;");
             DB.Megnyit(Kapcsolat, Path.Combine(Gyoker, "stubs", "mintaadatok.sql"));
         }
     }

@@ -30,7 +30,7 @@ namespace Ber.Tests
         public void ElectraCSRekordokEsOsszesen()
         {
             new ElectraCSUtalas(Atutalasok(), false).Elkeszit(mappa, "TELEP1", false);
-            var s = Sorok("cs0011031.txt", 852);
+            var s = Sorok("cs0011031.121", 852);
             Assert.Equal(5, s.Length);
             Assert.All(s, r => Assert.Equal(174, r.Length));
             Assert.StartsWith("01ATUTAL0TELEP1       20201031" + "0001" + "117350052051234500000000".PadRight(24) + "20201031Minta Kft.", s[0]);
@@ -43,21 +43,17 @@ namespace Ber.Tests
         public void ElectraCSBontasErteknaponkentEsMKB()
         {
             new ElectraCSUtalas(Atutalasok(), false).Elkeszit(mappa, "", true);
-            Assert.Equal(new[] { "cs0011031.001", "cs0011031.002", "cs0011031.003" }, Directory.GetFiles(mappa).Select(Path.GetFileName).OrderBy(f => f));
-            Assert.StartsWith("030000010000000000425000", Sorok("cs0011031.001", 852)[2]);
+            Assert.Equal(new[] { "cs10011031.121", "cs20011031.121", "cs30011031.121" }, Directory.GetFiles(mappa).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.StartsWith("030000010000000000425000", Sorok("cs10011031.121", 852)[2]);
             new ElectraCSUtalas(Atutalasok(), true).Elkeszit(mappa, "", false);
-            Assert.Contains("Őrsi Űrszula Árvíztűrő", Sorok("mkb0011031.txt", 1250)[2]);
+            Assert.Contains("Őrsi Űrszula Árvíztűrő", Sorok("mkb0011031.CAT", 1250)[2]);
         }
 
         [Fact]
-        public void ElectraCSValtozatok()
+        public void OTP178()
         {
-            new ElectraCSUtalas2(Atutalasok()).Elkeszit(mappa);
-            Assert.Contains("ORSI URSZULA ARVIZTURO", Sorok("boly0011031.txt", 852)[2]);
-            new ElectraUnicreditUtalas(Atutalasok()).Elkeszit(mappa);
-            Assert.StartsWith("01ATUTAL012345676     ", Sorok("uni0011031.txt", 852)[0]);
             new EOTP178Utalas(Atutalasok()).Elkeszit(mappa, new DateTime(2020, 11, 4));
-            var otp = Sorok("otp0011031.txt", 852);
+            var otp = Sorok("otp0011031.291", 852);
             Assert.All(otp, r => Assert.Equal(178, r.Length));
             Assert.Equal("20201104", otp[0].Substring(58, 8));
         }
@@ -73,13 +69,15 @@ namespace Ber.Tests
             var m = Sorok("mkbnb0011031.csv", 1250);
             Assert.Equal(4, m.Length);
             Assert.Equal("117350052051234500000000;Őrsi Űrszula Árvíztűrő;109180012222222200000000;150000;HUF;2020.11.03;Munkabér", m[2]);
+            new ElectraCSUtalas2(Atutalasok()).Elkeszit(mappa);
+            Assert.Equal("117350052051234500000000;109180012222222200000000;ORSI URSZULA ARVIZTURO;150000;2020.11.03;MUNKABER", Sorok("boly0011031.csv", 1250)[1]);
         }
 
         [Fact]
         public void ElectraEDIFACT()
         {
             new ElectraEUtalas(Atutalasok(), "BIZ+1").Elkeszit(mappa);
-            var s = Sorok("e0011031.edi", 28592);
+            var s = Sorok("e0011031.HUF", 28592);
             Assert.Equal("UNA:+.? '", s[0]);
             Assert.Contains("BGM+452+BIZ?+1+9'", s);
             Assert.Contains("MOA+9:272000:HUF'", s);
@@ -88,6 +86,8 @@ namespace Ber.Tests
             Assert.Contains("FTX+PMD+++" + Hosszu.Substring(0, 35) + ":" + Hosszu.Substring(35, 35) + ":" + Hosszu.Substring(70).TrimEnd() + "'", s);
             Assert.Contains("CNT+39:847000'", s);
             Assert.Contains("UNT+" + (s.Length - 3) + "+1'", s);
+            new ElectraUnicreditUtalas(Atutalasok()).Elkeszit(mappa);
+            Assert.Contains("BGM+452+20201031+9'", Sorok("e0011031.PAY", 28592));
         }
 
         [Fact]
@@ -114,27 +114,25 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void Commerzbank()
+        public void CommerzbankAzOberbankUNGAllomanya()
         {
             new CommerzbankUtalas(Atutalasok()).Elkeszit(mappa);
-            var s = Sorok("cb0011031.txt", 1250);
-            Assert.Equal(":20:202010310001", s[0]);
-            Assert.Equal(":32A:201102HUF272000,", s[1]);
-            Assert.Equal(":59:/117730161111111100000000", s[4]);
-            Assert.Equal(":70:" + Hosszu.Substring(0, 35), s[7]);
-            Assert.Contains(":32A:201031HUF425000,", s);
-            Assert.Equal(3, s.Count(r => r == "-"));
+            string s = Sorok("u0011031.ung", 852).Single();
+            Assert.StartsWith(":01:      :02:000000000847000,00:03:00003:04:    11735005:05:Minta Kft.", s);
+            Assert.Contains("10918001000000000015000000HUF220201103", s);
+            Assert.Contains("11600006000000000042500000HUF220201031", s);
+            Assert.Contains(Hosszu.Substring(0, 32), s);
         }
 
         [Fact]
         public void CitibankEsCitibank2()
         {
             new CitibankUtalas(Atutalasok()).Elkeszit(mappa);
-            var s = Sorok("citi0011031.csv", 65001);
+            var s = Sorok("citi0011031.txt", 65001);
             Assert.Equal(4, s.Length);
             Assert.Equal("\"117350052051234500000000\",\"109180012222222200000000\",\"Őrsi Űrszula Árvíztűrő\",\"150000\",\"HUF\",\"03/11/2020\",\"Munkabér\"", s[2]);
             new Citibank2Utalas(Atutalasok()).Elkeszit(mappa);
-            var s2 = Sorok("citi20011031.csv", 65001);
+            var s2 = Sorok("citi20011031.txt", 65001);
             Assert.EndsWith("\"Beneficiary Address\",\"Order Date\"", s2[0]);
             Assert.EndsWith("\"2020-10-31\",\"Munkabér\",\"7621 Pécs, Király utca 3.\",\"2020-10-31\"", s2[3]);
         }
@@ -143,7 +141,7 @@ namespace Ber.Tests
         public void CIBSzovegesEsExcel()
         {
             new CIBBankUtalas(Atutalasok()).Elkeszit(mappa);
-            Assert.Equal("Nagy Péter\t116000063333333300000000\t425000\tHUF\tMunkabér\t2020.10.31\t117350052051234500000000", Sorok("cib0011031.txt", 1250)[3]);
+            Assert.Equal("Nagy Péter\t116000063333333300000000\t425000\tHUF\tMunkabér\t2020.10.31\t117350052051234500000000", Sorok("cib0011031.inp", 1250)[3]);
             new CIBBankExcelUtalas(Atutalasok()).Elkeszit(mappa);
             XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
             var sorok = XDocument.Load(Path.Combine(mappa, "cibx0011031.xls")).Descendants(ss + "Row").ToList();

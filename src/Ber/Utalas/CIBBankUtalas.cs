@@ -8,14 +8,14 @@ using Ber.CustomControls.AtutalasiMegbizasControl;
 namespace Ber
 {
     /// <summary>
-    /// CIB eBank szöveges importja: tabulátorral tagolt sorok, fejléccel
+    /// CIB eBank forint átutalás importja (.INP): tabulátorral tagolt sorok, fejléccel
     /// </summary>
     class CIBBankUtalas : TagoltUtalas
     {
         public CIBBankUtalas(List<AtutalandoElem> atutalandok) : base(atutalandok) { }
 
         protected override string Elotag => "cib";
-        protected override string Kiterjesztes => "txt";
+        protected override string Kiterjesztes => "inp";
         protected override string Fejlec => "Kedvezményezett neve\tKedvezményezett számlaszáma\tÖsszeg\tDevizanem\tKözlemény\tÉrtéknap\tTerhelendő számla";
 
         protected override string Sor(TagoltSor s)

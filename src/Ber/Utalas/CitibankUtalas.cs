@@ -28,11 +28,11 @@ namespace Ber
         public bool Elkeszit(string utvonal)
         {
             var sorok = new[] { Csv(Fejlec) }.Concat(Atutalandok.Select(a => Csv(Mezok(a))));
-            return Ment(Path.Combine(utvonal, FileNev(Elotag, "csv")), sorok, Encoding.UTF8);
+            return Ment(Path.Combine(utvonal, FileNev(Elotag, "txt")), sorok, Encoding.UTF8);
         }
     }
 
-    /// <summary>A Citibank újabb formátuma: ISO dátum, a kedvezményezett címe és a megbízás kelte is</summary>
+    /// <summary>A Citibank helyi pénznemű (LCY) formátuma: ISO dátum, a kedvezményezett címe és a megbízás kelte is</summary>
     class Citibank2Utalas : CitibankUtalas
     {
         public Citibank2Utalas(List<AtutalandoElem> atutalandok) : base(atutalandok) { }

@@ -9,8 +9,8 @@ using ClassExtensions;
 namespace Ber
 {
     /// <summary>
-    /// Csoportos átutalási (CS) állomány az Electra programnak: 01 fejléc, 02 tételek, 03 lábléc, rögzített hosszú rekordok.
-    /// mkb: az MKB Electrájának (1250-es kódlap); bontás: értéknaponként külön állomány.
+    /// Csoportos átutalási (CS) állomány az Electra programnak (.121): 01 fejléc, 02 tételek, 03 lábléc, rögzített hosszú rekordok.
+    /// mkb: az MKB Electrájának (.CAT, 1250-es kódlap); bontás: értéknaponként külön állomány.
     /// </summary>
     class ElectraCSUtalas : ElektronikusUtalas
     {
@@ -54,6 +54,7 @@ namespace Ber
 
         protected virtual int RekordHossz => 174;
         protected virtual string Elotag => mkb ? "mkb" : "cs";
+        protected virtual string Kiterjesztes => mkb ? "CAT" : "121";
         protected virtual Encoding Kodolas => Encoding.GetEncoding(mkb ? 1250 : 852);
         protected virtual string Szoveg(string s) => s ?? "";
         protected virtual string Kezdemenyezo(string telephely) => telephely ?? "";
@@ -70,7 +71,7 @@ namespace Ber
             bool rendben = true;
             for (int i = 0; i < csoportok.Count; i++)
             {
-                string nev = FileNev(Elotag, csoportok.Count > 1 ? (i + 1).ToString("D3") : "txt");
+                string nev = FileNev(Elotag + (csoportok.Count > 1 ? (i + 1).ToString() : ""), Kiterjesztes);
                 rendben &= Ment(Path.Combine(utvonal, nev), Rekordok(csoportok[i], telephely, i + 1, fejlecDatum).Select(r => r.FixHossz(RekordHossz)), Kodolas);
             }
             return rendben;
@@ -112,41 +113,6 @@ namespace Ber
         }
     }
 
-    /// <summary>A CS állomány bolyi (takarékszövetkezeti) változata: nagybetűs, ékezet nélküli szövegek</summary>
-    class ElectraCSUtalas2 : ElectraCSUtalas
-    {
-        public ElectraCSUtalas2(List<AtutalandoElem> atutalandok) : base(atutalandok, false) { }
-
-        protected override string Elotag => "boly";
-
-        protected override string Szoveg(string s)
-        {
-            var ekezetes = "ÁÉÍÓÖŐÚÜŰ";
-            var ekezettelen = "AEIOOOUUU";
-            return new string((s ?? "").ToUpper(MyExtensions.Hu).Select(c => ekezetes.IndexOf(c) >= 0 ? ekezettelen[ekezetes.IndexOf(c)] : c).ToArray());
-        }
-
-        public bool Elkeszit(string utvonal)
-        {
-            return Elkeszit(utvonal, "", false);
-        }
-    }
-
-    /// <summary>A CS állomány az UniCredit Electrájának: a kezdeményező azonosítója az adószám törzsszáma</summary>
-    class ElectraUnicreditUtalas : ElectraCSUtalas
-    {
-        public ElectraUnicreditUtalas(List<AtutalandoElem> atutalandok) : base(atutalandok, false) { }
-
-        protected override string Elotag => "uni";
-
-        protected override string Kezdemenyezo(string telephely) => (Adatbazis.DB.vallalat.ADOSZAM ?? "").Left(8);
-
-        public bool Elkeszit(string utvonal)
-        {
-            return Elkeszit(utvonal, "", false);
-        }
-    }
-
     /// <summary>OTP elektronikus csoportos átutalás 178 karakteres rekordokkal; a fejlécben az esedékesség napja</summary>
     class EOTP178Utalas : ElectraCSUtalas
     {
@@ -154,6 +120,7 @@ namespace Ber
 
         protected override int RekordHossz => 178;
         protected override string Elotag => "otp";
+        protected override string Kiterjesztes => "291";
 
         public bool Elkeszit(string utvonal, DateTime esedekes)
         {

@@ -7,7 +7,7 @@ using Ber.CustomControls.AtutalasiMegbizasControl;
 namespace Ber
 {
     /// <summary>
-    /// Az Electra program EDIFACT (PAYMUL) átutalási üzenete; a bizonylatszám az üzenet azonosítója
+    /// Az Electra program EDIFACT (PAYMUL) átutalási üzenete (.HUF, pl. K&amp;H, OTP); a bizonylatszám az üzenet azonosítója
     /// </summary>
     class ElectraEUtalas : ElektronikusUtalas
     {
@@ -23,6 +23,8 @@ namespace Ber
         {
             this.bizonylatszam = bizonylatszam;
         }
+
+        protected virtual string Kiterjesztes => "HUF";
 
         /// <summary>Az EDIFACT elválasztójelei elé ? kerül</summary>
         static string Edi(string s)
@@ -67,7 +69,15 @@ namespace Ber
             var sorok = new List<string> { "UNA:+.? '", "UNB+UNOD:3+" + fizeto + "+ELECTRA+" + Globalis.AktualisSzamfejtesiDatum.ToString("yyMMdd") + ":0000+" + Edi(hivatkozas) + "'" };
             sorok.AddRange(uzenet.Select(s => s.Nev + "+" + string.Join("+", s.Elemek).TrimEnd('+') + "'"));
             sorok.Add("UNZ+1+" + Edi(hivatkozas) + "'");
-            return Ment(Path.Combine(utvonal, FileNev("e", "edi")), sorok, Encoding.GetEncoding(28592));
+            return Ment(Path.Combine(utvonal, FileNev("e", Kiterjesztes)), sorok, Encoding.GetEncoding(28592));
         }
+    }
+
+    /// <summary>Az UniCredit Electrája ugyanezt az EDIFACT üzenetet .PAY állományban várja</summary>
+    class ElectraUnicreditUtalas : ElectraEUtalas
+    {
+        public ElectraUnicreditUtalas(List<AtutalandoElem> atutalandok) : base(atutalandok, "") { }
+
+        protected override string Kiterjesztes => "PAY";
     }
 }

@@ -7,7 +7,7 @@ using Ber.CustomControls.AtutalasiMegbizasControl;
 namespace Ber
 {
     /// <summary>
-    /// Tagolt (pontosvesszős) átutalási állomány: megbízásonként egy sor
+    /// Tagolt (pontosvesszős) átutalási állomány (pl. FHB): megbízásonként egy sor
     /// </summary>
     class TagoltUtalas : ElektronikusUtalas
     {
@@ -32,7 +32,7 @@ namespace Ber
             return string.Join(";", s.FizetoSzamla, s.KedvSzamla, s.KedvNev, s.Osszeg, s.Erteknap, s.Kozlemeny);
         }
 
-        static string Mezo(string s) => (s ?? "").Replace(";", ",").Trim();
+        protected virtual string Mezo(string s) => (s ?? "").Replace(";", ",").Trim();
 
         public bool Elkeszit(string utvonal)
         {
@@ -64,6 +64,20 @@ namespace Ber
         protected override string Sor(TagoltSor s)
         {
             return string.Join(";", s.FizetoSzamla, s.KedvNev, s.KedvSzamla, s.Osszeg, "HUF", s.Erteknap, s.Kozlemeny);
+        }
+    }
+
+    /// <summary>Takarékszövetkezeti (pl. Bóly és Vidéke) CSV: a tagolt sorok nagybetűs, ékezet nélküli szövegekkel</summary>
+    class ElectraCSUtalas2 : TagoltUtalas
+    {
+        public ElectraCSUtalas2(List<AtutalandoElem> atutalandok) : base(atutalandok) { }
+
+        protected override string Elotag => "boly";
+
+        protected override string Mezo(string s)
+        {
+            const string ekezetes = "ÁÉÍÓÖŐÚÜŰ", ekezettelen = "AEIOOOUUU";
+            return new string(base.Mezo(s).ToUpper(ClassExtensions.MyExtensions.Hu).Select(c => ekezetes.IndexOf(c) >= 0 ? ekezettelen[ekezetes.IndexOf(c)] : c).ToArray());
         }
     }
 }

@@ -1,0 +1,28 @@
+using System.Configuration;
+
+namespace Ber.Properties
+{
+    /// <summary>A felhasználó beállításai, futások között megőrizve</summary>
+    internal sealed partial class Settings : ApplicationSettingsBase
+    {
+        public static Settings Default { get; } = (Settings)Synchronized(new Settings());
+
+        /// <summary>Az utolsó elektronikus utalási állomány mappája</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string UtolsoEUtalasUtvonal
+        {
+            get => (string)this[nameof(UtolsoEUtalasUtvonal)];
+            set => this[nameof(UtolsoEUtalasUtvonal)] = value;
+        }
+
+        /// <summary>Az utoljára választott bank gombjának neve</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string UtolsoHasznaltEBankGomb
+        {
+            get => (string)this[nameof(UtolsoHasznaltEBankGomb)];
+            set => this[nameof(UtolsoHasznaltEBankGomb)] = value;
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Ber.Classes;
+using Xunit;
+
+namespace Ber.Tests
+{
+    public class ElektronikusUtalasTeszt : TesztAdatbazis, IDisposable
+    {
+        readonly string mappa = Path.Combine(Path.GetTempPath(), "eutalas_" + Guid.NewGuid());
+
+        public void Dispose() => Globalis.Tulajdonos.BankiModul = false;
+
+        static T Vezerlo<T>(Form f, string nev) where T : Control => (T)f.Controls.Find(nev, true).Single();
+
+        [Fact]
+        public void BankiModulNelkulAFormatumokLetiltva()
+        {
+            using (var fo = new FoForm())
+            using (var f = fo.ElektronikusUtalas())
+            {
+                Assert.False(Vezerlo<Button>(f, "OKButton").Enabled);
+                Assert.False(Vezerlo<RadioButton>(f, "OberbankRadioButton").Enabled);
+            }
+        }
+
+        [Fact]
+        public void BankiModullalAHonapAtutalasaiAllomanybaKerulnek()
+        {
+            Globalis.Tulajdonos.BankiModul = true;
+            using (var fo = new FoForm())
+            {
+                using (var f = fo.ElektronikusUtalas())
+                {
+                    f.Show();
+                    Vezerlo<TextBox>(f, "programHelyeTextBox").Text = mappa;
+                    Vezerlo<RadioButton>(f, "OberbankRadioButton").Checked = true;
+                    Vezerlo<Button>(f, "OKButton").PerformClick();
+                }
+                string ober = File.ReadAllText(Path.Combine(mappa, "u0011031.ung"), Encoding.GetEncoding(852));
+                Assert.Contains(":02:000000000969500,00:03:00005", ober);
+                Assert.Contains("11773016000000000027200000HUF", ober);
+                Assert.Contains("2020. október havi munkabér", ober);
+                Properties.Settings.Default.Reload();
+                Assert.Equal(mappa, Properties.Settings.Default.UtolsoEUtalasUtvonal);
+                Assert.Equal("OberbankRadioButton", Properties.Settings.Default.UtolsoHasznaltEBankGomb);
+
+                using (var f = fo.ElektronikusUtalas())
+                {
+                    f.Show();
+                    Assert.True(Vezerlo<RadioButton>(f, "OberbankRadioButton").Checked);
+                    Assert.Equal(mappa, Vezerlo<TextBox>(f, "programHelyeTextBox").Text);
+
+                    string osszesen = null;
+                    var idozito = new Timer { Interval = 200 };
+                    idozito.Tick += (o, e) =>
+                    {
+                        var popup = Application.OpenForms.OfType<ElektronikusUtalasiOsszegekForm>().FirstOrDefault();
+                        if (popup == null) return;
+                        idozito.Stop();
+                        osszesen = popup.osszegekGrid.Rows.Count + " | " + popup.osszesenLabel.Text;
+                        popup.Close();
+                    };
+                    idozito.Start();
+                    var gomb = Vezerlo<Button>(f, "OsszegekButton");
+                    gomb.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gomb, new object[] { new KeyEventArgs(Keys.Control | Keys.M) });
+                    Assert.Equal("5 | Összesen (5 tétel): " + 969500m.ToString("N0", ClassExtensions.MyExtensions.Hu) + " Ft", osszesen);
+
+                    Vezerlo<RadioButton>(f, "OTP178RadioButton").Checked = true;
+                    var esedekes = Vezerlo<MaskedTextBox>(f, "esedekesTextBox");
+                    var hibak = (ErrorProvider)typeof(OsForm).GetField("errorProviderAll", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    esedekes.Text = "20201345";
+                    Assert.Equal(DateTime.MinValue, OsForm.DatumValidalas(esedekes, hibak, true, false));
+                    Assert.Equal("Hibás dátum!", hibak.GetError(esedekes));
+                    esedekes.Text = "20201105";
+                    Vezerlo<Button>(f, "OKButton").PerformClick();
+                }
+                var otp = File.ReadAllLines(Path.Combine(mappa, "otp0011031.291"), Encoding.GetEncoding(852));
+                Assert.Equal(7, otp.Length);
+                Assert.Equal("20201105", otp[0].Substring(58, 8));
+                Assert.StartsWith("030000050000000000969500", otp[6]);
+            }
+        }
+    }
+}
