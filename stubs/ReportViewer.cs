@@ -63,6 +63,7 @@ namespace Microsoft.Reporting.WinForms
                 sb.AppendLine("Hiba: " + ex.Message);
             }
             szoveg.Text = sb.ToString().Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            szoveg.Select(0, 0);
         }
 
         public override string Text => szoveg.Text;
