@@ -15,7 +15,7 @@ namespace Ber
         /// <summary>Szöveges mezők név szerint; a sosem beállított mező értéke ""</summary>
         public class SzovegMezok
         {
-            public readonly Dictionary<string, string> dict = new Dictionary<string, string>();
+            readonly Dictionary<string, string> dict = new Dictionary<string, string>();
 
             public string this[string nev]
             {
