@@ -55,9 +55,6 @@ namespace Ber
         protected virtual int RekordHossz => 174;
         protected virtual string Elotag => mkb ? "mkb" : "cs";
         protected virtual string Kiterjesztes => mkb ? "CAT" : "121";
-        protected virtual Encoding Kodolas => Encoding.GetEncoding(mkb ? 1250 : 852);
-        protected virtual string Szoveg(string s) => s ?? "";
-        protected virtual string Kezdemenyezo(string telephely) => telephely ?? "";
 
         public bool Elkeszit(string utvonal, string telephely, bool bontas)
         {
@@ -72,7 +69,7 @@ namespace Ber
             for (int i = 0; i < csoportok.Count; i++)
             {
                 string nev = FileNev(Elotag + (csoportok.Count > 1 ? (i + 1).ToString() : ""), Kiterjesztes);
-                rendben &= Ment(Path.Combine(utvonal, nev), Rekordok(csoportok[i], telephely, i + 1, fejlecDatum).Select(r => r.FixHossz(RekordHossz)), Kodolas);
+                rendben &= Ment(Path.Combine(utvonal, nev), Rekordok(csoportok[i], telephely, i + 1, fejlecDatum).Select(r => r.FixHossz(RekordHossz)), Encoding.GetEncoding(mkb ? 1250 : 852));
             }
             return rendben;
         }
@@ -83,12 +80,12 @@ namespace Ber
             f.Rekordtipus = "01";
             f.Uzenettipus = "ATUTAL";
             f.Duplumkod = "0";
-            f.Kezdemenyezo = Kezdemenyezo(telephely).FixHossz(13);
+            f.Kezdemenyezo = telephely.FixHossz(13);
             f.Datum = Globalis.AktualisSzamfejtesiDatum.ToString("yyyyMMdd");
             f.Sorszam = sorszam.ToString("D4");
             f.KezdemenyezoSzamla = Szamla(tetelek.Select(t => t.FizetoSzamlaszamFormazott).FirstOrDefault()).FixHossz(24);
             f.Erteknap = (fejlecDatum ?? tetelek.Select(Erteknap).DefaultIfEmpty(Globalis.AktualisSzamfejtesiDatum).Min()).ToString("yyyyMMdd");
-            f.KezdemenyezoNev = Szoveg(tetelek.Select(t => t.CegNev).FirstOrDefault()).FixHossz(35);
+            f.KezdemenyezoNev = tetelek.Select(t => t.CegNev).FirstOrDefault().FixHossz(35);
             yield return f.Rekordtipus + f.Uzenettipus + f.Duplumkod + f.Kezdemenyezo + f.Datum + f.Sorszam + f.KezdemenyezoSzamla + f.Erteknap + f.KezdemenyezoNev;
 
             int n = 0;
@@ -100,8 +97,8 @@ namespace Ber
                 t.Osszeg = Osszeg(a.Osszeg, 10);
                 t.KedvSzamla = Szamla(a.KedvSzamlaszamFormazott).FixHossz(24);
                 t.UgyfelAzonosito = "".FixHossz(24);
-                t.KedvNev = Szoveg(a.Kedvezmenyezett).FixHossz(35);
-                t.Kozlemeny = Szoveg(a.Kozlemeny).FixHossz(70);
+                t.KedvNev = a.Kedvezmenyezett.FixHossz(35);
+                t.Kozlemeny = a.Kozlemeny.FixHossz(70);
                 yield return t.Rekordtipus + t.Sorszam + t.Osszeg + t.KedvSzamla + t.UgyfelAzonosito + t.KedvNev + t.Kozlemeny;
             }
 
