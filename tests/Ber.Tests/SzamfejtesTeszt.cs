@@ -12,8 +12,19 @@ namespace Ber.Tests
         [Fact]
         public void SzamfejtesMenuAKedvezmenyeketEsALevonasokatSzamolja()
         {
+            // Horváth László pályakezdő kedvezménye, ahogy az adatrögzítés tárolja
+            var palyakezdo = Sor(6);
+            palyakezdo.Alatt25PalyakezdoKedvOsszeg = 54250;
+            palyakezdo.SzochoKedv000SzazAlap = 350000;
+            palyakezdo.SzochoKedvDatumtol = new DateTime(2020, 10, 1);
+            palyakezdo.SzochoKedvDatumig = new DateTime(2020, 10, 31);
+            palyakezdo.SzocHoOsszeg = 0;
+            string[] bevallas;
             using (var f = new FoForm())
+            {
                 Assert.Equal(5, f.SzamfejtesFuttatasa());
+                bevallas = System.IO.File.ReadAllLines(f.Bevallas08());
+            }
 
             using (var db = new DbForintBer(Kapcsolat))
             {
@@ -30,10 +41,13 @@ namespace Ber.Tests
 
                 var laszlo = db.SZAMFEJT.Find(6);
                 Assert.Null(laszlo.MegvaltozottMunkakepessegKedvOsszeg);
-                Assert.Null(laszlo.SzochoKedv000SzazAlap);
+                Assert.Equal(350000m, laszlo.SzochoKedv000SzazAlap);
+                Assert.Equal(new DateTime(2020, 10, 31), laszlo.SzochoKedvDatumig);
                 Assert.Null(laszlo.KIVAKedvAlap);
-                Assert.Equal(54250m, laszlo.SzocHoOsszeg);
+                Assert.Equal(0m, laszlo.SzocHoOsszeg);
             }
+            Assert.Contains("M 8412345678;1;szocho_kedvezmeny_kezdet_jav;20201001", bevallas);
+            Assert.Contains("M 8412345678;1;szocho_adokedvezmeny;06", bevallas);
         }
 
         [Theory]
@@ -47,6 +61,7 @@ namespace Ber.Tests
             new SzamfejtesAlkalmazott(sz).Szamol();
             Assert.Null(sz.MegvaltozottMunkakepessegKedvOsszeg);
             Assert.Null(sz.KIVAMegvaltozottMunkakepessegKedvOsszeg);
+            Assert.Null(sz.SzochoKedv000SzazAlap);
             Assert.Equal(62000m, sz.SzocHoOsszeg);
         }
 

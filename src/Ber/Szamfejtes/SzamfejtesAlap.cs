@@ -29,12 +29,17 @@ namespace Ber
         /// <summary>Vett-e igénybe a sor szociális hozzájárulási adó kedvezményt</summary>
         public static bool VaneIgenybevettSzochoKedv(SZAMFEJT sz)
         {
-            return new[] { sz.SzochoKedv000SzazAlap, sz.SzochoKedv050SzazAlap, sz.MegvaltozottMunkakepessegKedvOsszeg,
-                           sz.Alatt25PalyakezdoKedvOsszeg, sz.TartosAllaskeresoKedvOsszeg, sz.GyedetKovetoKedvOsszeg,
+            return new[] { sz.SzochoKedv000SzazAlap, sz.SzochoKedv050SzazAlap, sz.MegvaltozottMunkakepessegKedvOsszeg }
+                   .Concat(EgyebSzochoKedvezmenyek(sz)).Any(k => k != null);
+        }
+
+        /// <summary>A sorra rögzített, nem a megváltozott munkaképesség utáni szociális hozzájárulási adó kedvezmények</summary>
+        protected static decimal?[] EgyebSzochoKedvezmenyek(SZAMFEJT sz)
+        {
+            return new[] { sz.Alatt25PalyakezdoKedvOsszeg, sz.TartosAllaskeresoKedvOsszeg, sz.GyedetKovetoKedvOsszeg,
                            sz.GyedetKoveto3GYKedvOsszeg, sz.SzabadValZonaKedvOsszeg, sz.SzochoKedv_KozfoglalkoztatasiKedvOsszeg,
                            sz.KutatokUtaniKedvOsszeg, sz.DoktorjeloltUtaniKedvOsszeg, sz.VedettKoruKedvOsszeg,
-                           sz.MunkaeroPiacraKedvOsszeg, sz.MunkaeroPiacra3GyerKedvOsszeg, sz.SzakkepzNemIgenyloMunkKedvOsszeg }
-                   .Any(k => k != null);
+                           sz.MunkaeroPiacraKedvOsszeg, sz.MunkaeroPiacra3GyerKedvOsszeg, sz.SzakkepzNemIgenyloMunkKedvOsszeg };
         }
     }
 
@@ -53,13 +58,19 @@ namespace Ber
         public override void Szamol()
         {
             decimal szochoKedvezmeny = 0;
+            var egyebKedvezmenyek = EgyebSzochoKedvezmenyek(szDB).Where(k => k != null).ToList();
             if (!SzocHoKedv_MegvaltozottMunkakepesseg(ref szochoKedvezmeny, szDB.SzocHoAdoAlap))
             {
                 szDB.MegvaltozottMunkakepessegKedvOsszeg = null;
-                szDB.SzochoKedv000SzazAlap = null;
-                szDB.SzochoKedvDatumtol = szDB.SzochoKedvDatumig = null;
+                // a közös alapot és időszakot a többi kedvezmény is használja
+                if (egyebKedvezmenyek.Count == 0)
+                {
+                    szDB.SzochoKedv000SzazAlap = null;
+                    szDB.SzochoKedvDatumtol = szDB.SzochoKedvDatumig = null;
+                }
             }
-            szDB.SzocHoOsszeg = (szDB.SzocHoAdoAlap * Allando.SzocialHozzajarulasiAdoSzazalekH(honap) / 100).Kerekit() - szochoKedvezmeny.Kerekit();
+            szDB.SzocHoOsszeg = (szDB.SzocHoAdoAlap * Allando.SzocialHozzajarulasiAdoSzazalekH(honap) / 100).Kerekit() - szochoKedvezmeny.Kerekit()
+                                - egyebKedvezmenyek.Sum(k => k.Value).Kerekit();
 
             decimal? szakkepzesiKedvezmeny = null;
             if (!SzakkepzesiHozzajarulas_MegvaltozottMunkakepesseg(ref szakkepzesiKedvezmeny, szDB.OsszesBer))
