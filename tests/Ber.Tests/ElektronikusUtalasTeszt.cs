@@ -38,38 +38,6 @@ namespace Ber.Tests
                 {
                     f.Show();
                     Vezerlo<TextBox>(f, "programHelyeTextBox").Text = mappa;
-                    Vezerlo<RadioButton>(f, "OberbankRadioButton").Checked = true;
-                    Vezerlo<Button>(f, "OKButton").PerformClick();
-                }
-                string ober = File.ReadAllText(Path.Combine(mappa, "u0011031.ung"), Encoding.GetEncoding(852));
-                Assert.Contains(":02:000000000969500,00:03:00005", ober);
-                Assert.Contains("11773016000000000027200000HUF", ober);
-                Assert.Contains("2020. október havi munkabér", ober);
-                Properties.Settings.Default.Reload();
-                Assert.Equal(mappa, Properties.Settings.Default.UtolsoEUtalasUtvonal);
-                Assert.Equal("OberbankRadioButton", Properties.Settings.Default.UtolsoHasznaltEBankGomb);
-
-                using (var f = fo.ElektronikusUtalas())
-                {
-                    f.Show();
-                    Assert.True(Vezerlo<RadioButton>(f, "OberbankRadioButton").Checked);
-                    Assert.Equal(mappa, Vezerlo<TextBox>(f, "programHelyeTextBox").Text);
-
-                    string osszesen = null;
-                    var idozito = new Timer { Interval = 200 };
-                    idozito.Tick += (o, e) =>
-                    {
-                        var popup = Application.OpenForms.OfType<ElektronikusUtalasiOsszegekForm>().FirstOrDefault();
-                        if (popup == null) return;
-                        idozito.Stop();
-                        osszesen = popup.osszegekGrid.Rows.Count + " | " + popup.osszesenLabel.Text;
-                        popup.Close();
-                    };
-                    idozito.Start();
-                    var gomb = Vezerlo<Button>(f, "OsszegekButton");
-                    gomb.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gomb, new object[] { new KeyEventArgs(Keys.Control | Keys.M) });
-                    Assert.Equal("5 | Összesen (5 tétel): " + 969500m.ToString("N0", ClassExtensions.MyExtensions.Hu) + " Ft", osszesen);
-
                     Vezerlo<RadioButton>(f, "OTP178RadioButton").Checked = true;
                     var esedekes = Vezerlo<MaskedTextBox>(f, "esedekesTextBox");
                     var hibak = (ErrorProvider)typeof(OsForm).GetField("errorProviderAll", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
@@ -83,6 +51,48 @@ namespace Ber.Tests
                 Assert.Equal(7, otp.Length);
                 Assert.Equal("20201105", otp[0].Substring(58, 8));
                 Assert.StartsWith("030000050000000000969500", otp[6]);
+                Properties.Settings.Default.Reload();
+                Assert.Equal(mappa, Properties.Settings.Default.UtolsoEUtalasUtvonal);
+                Assert.Equal("OTP178RadioButton", Properties.Settings.Default.UtolsoHasznaltEBankGomb);
+
+                using (var f = fo.ElektronikusUtalas())
+                {
+                    f.Show();
+                    Assert.True(Vezerlo<RadioButton>(f, "OTP178RadioButton").Checked);
+                    Assert.Equal(mappa, Vezerlo<TextBox>(f, "programHelyeTextBox").Text);
+
+                    var beirasok = new System.Collections.Generic.List<string>();
+                    var idozito = new Timer { Interval = 200 };
+                    idozito.Tick += (o, e) =>
+                    {
+                        var popup = Application.OpenForms.OfType<ElektronikusUtalasiOsszegekForm>().FirstOrDefault();
+                        if (popup == null) return;
+                        idozito.Stop();
+                        var g = popup.osszegekGrid;
+                        var cella = g.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Kovács Anna").Cells["Osszeg"];
+                        foreach (var szoveg in new[] { "abc", "250000" })
+                        {
+                            g.CurrentCell = cella;
+                            g.BeginEdit(true);
+                            g.EditingControl.Text = szoveg;
+                            g.EndEdit();
+                            beirasok.Add(cella.ErrorText + " | " + popup.osszesenLabel.Text);
+                        }
+                        popup.Close();
+                    };
+                    idozito.Start();
+                    var gomb = Vezerlo<Button>(f, "OsszegekButton");
+                    gomb.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gomb, new object[] { new KeyEventArgs(Keys.Control | Keys.M) });
+                    Func<decimal, string> osszesen = o => "Összesen (5 tétel): " + o.ToString("N0", ClassExtensions.MyExtensions.Hu) + " Ft";
+                    Assert.Equal(new[] { "Hibás érték! | " + osszesen(969500m), " | " + osszesen(947500m) }, beirasok);
+
+                    Vezerlo<RadioButton>(f, "OberbankRadioButton").Checked = true;
+                    Vezerlo<Button>(f, "OKButton").PerformClick();
+                }
+                string ober = File.ReadAllText(Path.Combine(mappa, "u0011031.ung"), Encoding.GetEncoding(852));
+                Assert.Contains(":02:000000000947500,00:03:00005", ober);
+                Assert.Contains("11773016000000000025000000HUF", ober);
+                Assert.Contains("2020. október havi munkabér", ober);
             }
         }
     }

@@ -40,11 +40,12 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void ElectraCSBontasErteknaponkentEsMKB()
+        public void ElectraCSBontasBankonBelulEsKivulEsMKB()
         {
             new ElectraCSUtalas(Atutalasok(), false).Elkeszit(mappa, "", true);
-            Assert.Equal(new[] { "cs10011031.121", "cs20011031.121", "cs30011031.121" }, Directory.GetFiles(mappa).Select(Path.GetFileName).OrderBy(f => f));
-            Assert.StartsWith("030000010000000000425000", Sorok("cs10011031.121", 852)[2]);
+            Assert.Equal(new[] { "cs10011031.121", "cs20011031.121" }, Directory.GetFiles(mappa).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.StartsWith("030000010000000000272000", Sorok("cs10011031.121", 852)[2]);
+            Assert.StartsWith("030000020000000000575000", Sorok("cs20011031.121", 852)[3]);
             new ElectraCSUtalas(Atutalasok(), true).Elkeszit(mappa, "", false);
             Assert.Contains("Őrsi Űrszula Árvíztűrő", Sorok("mkb0011031.CAT", 1250)[2]);
         }

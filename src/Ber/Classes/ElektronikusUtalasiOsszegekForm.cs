@@ -7,13 +7,14 @@ using ClassExtensions;
 namespace Ber.Classes
 {
     /// <summary>
-    /// Az átutalandó összegek: kedvezményezett, számlaszám, összeg, és az összesen
+    /// Az átutalandó összegek: kedvezményezett, számlaszám, összeg (módosítható), és az összesen
     /// </summary>
     public class ElektronikusUtalasiOsszegekForm : OsForm
     {
+        readonly List<AtutalandoElem> atutalandok;
         internal readonly DataGridView osszegekGrid = new DataGridView
         {
-            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false,
+            Dock = DockStyle.Fill, AllowUserToAddRows = false, RowHeadersVisible = false,
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
         };
         internal readonly Label osszesenLabel = new Label { Dock = DockStyle.Bottom, Height = 24, TextAlign = System.Drawing.ContentAlignment.MiddleRight };
@@ -28,15 +29,38 @@ namespace Ber.Classes
             osszegekGrid.Columns.Add("Kedvezmenyezett", "Kedvezményezett");
             osszegekGrid.Columns.Add("Szamlaszam", "Számlaszám");
             osszegekGrid.Columns.Add("Osszeg", "Összeg");
+            osszegekGrid.Columns["Kedvezmenyezett"].ReadOnly = osszegekGrid.Columns["Szamlaszam"].ReadOnly = true;
             osszegekGrid.Columns["Osszeg"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             foreach (var a in atutalandok)
                 osszegekGrid.Rows.Add(a.Kedvezmenyezett, a.KedvSzamlaszamFormazott, a.Osszeg.toStringHu());
-            osszesenLabel.Text = "Összesen (" + atutalandok.Count + " tétel): " + atutalandok.Sum(a => a.Osszeg).toStringHu() + " Ft";
+            this.atutalandok = atutalandok;
+            osszegekGrid.CellEndEdit += OsszegekGrid_CellEndEdit;
+            OsszesenKiirasa();
             Controls.Add(osszegekGrid);
             Controls.Add(osszesenLabel);
             Controls.Add(bezar);
             BillentyukezelesOsFormon = true;
             EscGomb = bezar;
+        }
+
+        void OsszesenKiirasa()
+        {
+            osszesenLabel.Text = "Összesen (" + atutalandok.Count + " tétel): " + atutalandok.Sum(a => a.Osszeg).toStringHu() + " Ft";
+        }
+
+        private void OsszegekGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell c = osszegekGrid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            string s = (c.Value ?? "").ToString();
+            if (!Segedeszkoz.tryToDecimal(s))
+            {
+                c.ErrorText = "Hibás érték!";
+                return;
+            }
+            atutalandok[e.RowIndex].Osszeg = Segedeszkoz.toDecimal(s);
+            c.Value = atutalandok[e.RowIndex].Osszeg.toStringHu();
+            c.ErrorText = "";
+            OsszesenKiirasa();
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Ber
 {
     /// <summary>
     /// Csoportos átutalási (CS) állomány az Electra programnak (.121): 01 fejléc, 02 tételek, 03 lábléc, rögzített hosszú rekordok.
-    /// mkb: az MKB Electrájának (.CAT, 1250-es kódlap); bontás: értéknaponként külön állomány.
+    /// mkb: az MKB Electrájának (.CAT, 1250-es kódlap); bontás: a bankon belüli és kívüli tételek külön állományba.
     /// </summary>
     class ElectraCSUtalas : ElektronikusUtalas
     {
@@ -63,7 +63,9 @@ namespace Ber
 
         protected bool Keszit(string utvonal, string telephely, bool bontas, DateTime? fejlecDatum)
         {
-            var csoportok = bontas ? Atutalandok.GroupBy(a => Erteknap(a)).OrderBy(g => g.Key).Select(g => g.ToList()).ToList()
+            // bankon belüli: a kedvezményezett számlája a fizetőével azonos bankkódú (első három jegy)
+            var csoportok = bontas ? Atutalandok.GroupBy(a => Szamla(a.KedvSzamlaszamFormazott).FixHossz(3) == Szamla(a.FizetoSzamlaszamFormazott).FixHossz(3))
+                                                .OrderByDescending(g => g.Key).Select(g => g.ToList()).ToList()
                                    : new List<List<AtutalandoElem>> { Atutalandok };
             bool rendben = true;
             for (int i = 0; i < csoportok.Count; i++)
