@@ -1,4 +1,4 @@
-using System.Linq;
+﻿using System.Linq;
 using System.Windows.Forms;
 using Adatbazis;
 using ClassExtensions;
@@ -135,6 +135,8 @@ namespace Ber
             if (szemely.SzemelySZJAAdat.Count == 0)
             {
                 new SZJAAdatok().Letrehoz(szemely);
+                if (szemely.SzemelySZJAAdat.Count == 0 && MsgBox.Kerdes("Megszűnt jogviszonyok adatainak átvétele?", "Kérdés", MessageBoxDefaultButton.Button2) == MsgBoxDialogResult.Yes)
+                    new SZJAAdatok().Letrehoz(szemely, false, true);
                 DB.SaveDB();
             }
             if (szemely.SzemelySZJAAdat.Count == 0)

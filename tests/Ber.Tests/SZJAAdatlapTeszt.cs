@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Linq;
 using System.Windows.Forms;
 using Adatbazis;
@@ -65,6 +65,41 @@ namespace Ber.Tests
                 Assert.Equal("6720", fej.K110Iranyitoszam);
                 Assert.Equal("Szeged", fej.K110Helyseg);
                 Assert.Equal("utca", fej.K110KozteruletJellege);
+            }
+        }
+
+        [Fact]
+        public void SZJAAdatlapMegszuntJogviszonybolAKerdesre()
+        {
+            var uzenetek = new System.Collections.Generic.List<string>();
+            var idozito = new Timer { Interval = 100 };
+            idozito.Tick += (o, e) =>
+            {
+                var doboz = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (doboz == null) return;
+                uzenetek.Add(doboz.Text);
+                doboz.Controls.OfType<Button>().OrderBy(b => !b.Text.Contains("Yes")).First().PerformClick();
+            };
+            idozito.Start();
+            using (var fo = new FoForm())
+            {
+                Assert.Null(fo.SZJAAdatlap(Szemely(3)));
+                using (var f = fo.SZJAAdatlap(Szemely(4)))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    var grid = (GridViewControl)f.Controls.Find("AdatokGridView", true).Single();
+                    Assert.Equal(1650000m.toStringHu(), grid.FindCellbyTag("1-D").Value);
+                    ((Button)f.Controls.Find("okButton", true).Single()).PerformClick();
+                    Assert.True(f.IsDisposed);
+                }
+            }
+            idozito.Stop();
+            Assert.Equal(new[] { "Kérdés", "SZJA adatlap", "Kérdés" }, uzenetek);
+            using (var db = new DbForintBer(Kapcsolat))
+            {
+                Assert.Equal("E", db.SzemelySZJAAdat.Single(a => a.SZEMAZON == 4).IgazolasTipus);
+                Assert.Equal(1650000m, db.SZJAAdatlapAdat.Single(a => a.SZEMAZON == 4 && a.Cimke == "1-D").SzamErtek);
             }
         }
 
