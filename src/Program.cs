@@ -6,9 +6,6 @@ namespace Ber
 {
     static class Program
     {
-        /// <summary>
-        /// A program indítása; az első paraméter egy SQL-állomány, amelyet üres adatbázisba tölt.
-        /// </summary>
         [STAThread]
         static void Main(string[] args)
         {

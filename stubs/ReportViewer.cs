@@ -2,7 +2,7 @@
 // It loads the RDLC definition, and shows for each data set the definition declares the rows of the data source
 // of that name, field by field, as plain text. A missing definition or a data source not given is shown as an error.
 using System;
-using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -17,10 +17,14 @@ namespace Microsoft.Reporting.WinForms
         public object Value { get; set; }
     }
 
+    public class ReportDataSourceCollection : Collection<ReportDataSource>
+    {
+    }
+
     public class LocalReport
     {
         public string ReportPath { get; set; }
-        public List<ReportDataSource> DataSources { get; } = new List<ReportDataSource>();
+        public ReportDataSourceCollection DataSources { get; } = new ReportDataSourceCollection();
     }
 
     public class ReportViewer : UserControl

@@ -3,7 +3,4 @@
 // so this file only makes the namespace exist.
 namespace TXTextControl
 {
-    internal static class Nevter
-    {
-    }
 }

@@ -20,9 +20,6 @@ namespace Adatbazis
 
         public static VALLAL vallalat { get; private set; }
 
-        /// <summary>
-        /// Kapcsolódás az adatbázishoz; üres adatbázisban létrehozza a táblákat és betölti a megadott SQL-állományt.
-        /// </summary>
         public static void Megnyit(string kapcsolat = null, string mintaAdatok = null)
         {
             DbForintBer?.Dispose();
@@ -39,9 +36,6 @@ namespace Adatbazis
                                                     .Select(sz => sz.SzamfejtesVeg).DefaultIfEmpty(DateTime.Today).Max();
         }
 
-        /// <summary>
-        /// A vállalat tábláinak betöltése, hogy a kapcsolatok ki legyenek töltve
-        /// </summary>
         public static void AlaptablakSzamfejtesekFrissitese()
         {
             int vazon = vallalat.VAZON;
@@ -66,9 +60,6 @@ namespace Adatbazis
             return vallalat.SZEMELY.SelectMany(s => s.JOGVISZONY);
         }
 
-        /// <summary>
-        /// A megadott entitások újratöltése az adatbázisból
-        /// </summary>
         public static void Ujratolt(IEnumerable entitasok)
         {
             foreach (var e in entitasok.Cast<object>().ToList())

@@ -146,7 +146,6 @@ namespace Ber
 
         public static DateTime EvUtolsoNapja => new DateTime(Globalis.szamfejtesiEv, 12, 31);
 
-        /// <summary>A számfejtési év adott hónapjában érvényes szociális hozzájárulási adó (%)</summary>
         public static decimal SzocialHozzajarulasiAdoSzazalekH(int honap)
         {
             int ev = Globalis.szamfejtesiEv;
@@ -158,7 +157,6 @@ namespace Ber
             return 13m;
         }
 
-        /// <summary>A megváltozott munkaképességűek kedvezménye (%): a kedvezményes alap teljes adója</summary>
         public static decimal SzocHoKedv_MegvaltozottMunkakepKedvSzazalek(int honap)
         {
             return SzocialHozzajarulasiAdoSzazalekH(honap);

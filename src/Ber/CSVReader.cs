@@ -30,27 +30,9 @@ namespace Ber
         public static List<Iranyitoszam> Iranyitoszam =>
             iranyitoszam ?? (iranyitoszam = Lista("iranyitoszam.csv").Select(s => new Iranyitoszam { Szam = s[0], Varos = s[1] }).ToList());
 
-        /// <summary>Az állomány sorai mezőkre bontva; az idézőjeles mező egészben marad ("" = ")</summary>
         public static List<string[]> OlvasCSVFile(string fileName, char separator)
         {
-            var sorok = new List<string[]>();
-            foreach (string sor in File.ReadAllLines(fileName, Encoding.UTF8).Where(s => s.Trim() != ""))
-            {
-                var mezok = new List<string>();
-                var mezo = new StringBuilder();
-                bool idezet = false;
-                for (int i = 0; i < sor.Length; i++)
-                {
-                    char c = sor[i];
-                    if (c == '"' && idezet && i + 1 < sor.Length && sor[i + 1] == '"') { mezo.Append('"'); i++; }
-                    else if (c == '"') idezet = !idezet;
-                    else if (c == separator && !idezet) { mezok.Add(mezo.ToString()); mezo.Clear(); }
-                    else mezo.Append(c);
-                }
-                mezok.Add(mezo.ToString());
-                sorok.Add(mezok.ToArray());
-            }
-            return sorok;
+            return File.ReadAllLines(fileName, Encoding.UTF8).Where(s => s.Trim() != "").Select(s => s.Split(separator)).ToList();
         }
     }
 }

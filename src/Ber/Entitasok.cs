@@ -188,7 +188,6 @@ namespace Ber
         public string K110Emelet { get; set; }
         public string K110Ajto { get; set; } = "";
 
-        /// <summary>Az entitás állapota a kontextusban</summary>
         [NotMapped]
         public Microsoft.EntityFrameworkCore.EntityState EntityState => Adatbazis.DB.DbForintBer.Entry(this).State;
     }

@@ -1,6 +1,8 @@
-﻿using System.Linq;
+﻿using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Adatbazis;
+using Ber.CustomControls.AtutalasiMegbizasControl;
 using ClassExtensions;
 
 namespace Ber
@@ -46,14 +48,11 @@ namespace Ber
             Frissit();
         }
 
-        /// <summary>A kijelölt sor személye</summary>
         public SZEMELY KivalasztottSzemely => (jogviszonyGrid.CurrentRow?.Tag as SZEMELY) ?? (jogviszonyGrid.CurrentRow?.Tag as JOGVISZONY)?.SZEMELY;
 
-        /// <summary>A kijelölt sor jogviszonya</summary>
         public JOGVISZONY KivalasztottJogviszony => jogviszonyGrid.CurrentRow?.Tag as JOGVISZONY;
 
-        /// <summary>Az aktuális hónap számfejtési sorai</summary>
-        public System.Collections.Generic.List<SZAMFEJT> HaviSzamfejtesek()
+        public List<SZAMFEJT> HaviSzamfejtesek()
         {
             return DB.Jogviszonyok().SelectMany(j => j.SZAMFEJT)
                 .Where(sz => sz.AKTUALIS && !sz.HOKOZI && sz.SzamfejtesKezdet.Year == Globalis.szamfejtesiEv && sz.IDOSZAK == Globalis.AktualisSzamfejtesiDatum.Month)
@@ -83,8 +82,7 @@ namespace Ber
             }
         }
 
-        /// <summary>A hibátlan sorok közül a vállalatnál még nem szereplő személyek felvétele</summary>
-        public int EFOSzemelyekFelvetele(EFOCSVOlvaso olvaso, System.Collections.Generic.List<EFOCSVOlvaso.EFOSor> sorok)
+        public int EFOSzemelyekFelvetele(EFOCSVOlvaso olvaso, List<EFOCSVOlvaso.EFOSor> sorok)
         {
             int db = 0;
             foreach (var s in sorok.Where(s => s.FeldolgozasiEredmeny.NullOrEmpty()))
@@ -97,7 +95,6 @@ namespace Ber
             return db;
         }
 
-        /// <summary>A jogviszony aktuális számfejtéseinek bírósági határozaton alapuló levonásai</summary>
         public Form BirosagiVegzes(JOGVISZONY jv, bool MILlap)
         {
             var hatarozatok = jv.SZAMFEJT.Where(sz => sz.AKTUALIS && !sz.HOKOZI).SelectMany(sz => sz.SZLEVON).Where(l => l.HatarozatSzam != null)
@@ -106,12 +103,11 @@ namespace Ber
             return new BirosagiVegzesMILRiport(jv.JOGAZON, hatarozatok, MILlap, hatarozatok.Count).Megjelenit();
         }
 
-        /// <summary>A hónap átutalásai: aktuális számfejtési soronként a nettó bér a vállalat számlájáról a személy számlájára</summary>
-        public System.Collections.Generic.List<Ber.CustomControls.AtutalasiMegbizasControl.AtutalandoElem> HaviAtutalasok()
+        public List<AtutalandoElem> HaviAtutalasok()
         {
             string kozlemeny = Globalis.AktualisSzamfejtesiDatum.ToString("yyyy. MMMM", MyExtensions.Hu) + " havi munkabér";
             return HaviSzamfejtesek().Where(sz => sz.KIFIZETENDO > 0 && !string.IsNullOrEmpty(sz.JOGVISZONY.SZEMELY.BANKSZ))
-                .Select(sz => new Ber.CustomControls.AtutalasiMegbizasControl.AtutalandoElem
+                .Select(sz => new AtutalandoElem
                 {
                     FizetoSzamlaszamFormazott = DB.vallalat.BANKSZ,
                     CegNev = DB.vallalat.VNEV,
@@ -129,7 +125,6 @@ namespace Ber
             return new ElektronikusUtalasForm(HaviAtutalasok());
         }
 
-        /// <summary>A személy SZJA adatlapja; ha még nincs, előbb a számfejtésből készül</summary>
         public SZJAAdatszolgaltatasAdatlapForm SZJAAdatlap(SZEMELY szemely)
         {
             if (szemely.SzemelySZJAAdat.Count == 0)
@@ -158,7 +153,7 @@ namespace Ber
 
         public string KilepoAdatlap(JOGVISZONY jv)
         {
-            var riport = new KilepoAdatlapRiport(new System.Collections.Generic.List<int> { jv.JOGAZON });
+            var riport = new KilepoAdatlapRiport(new List<int> { jv.JOGAZON });
             riport.Szamol(true);
             riport.Letrehoz();
             return riport.Ment("Adatlap_" + jv.SZEMELY.ADOAZON + "_" + jv.JOGAZON + ".rtf");

@@ -9,7 +9,7 @@ namespace Ber
     {
         public class TulajdonosAdatok
         {
-            /// <summary>Megvásárolt banki modul; a program maga soha nem adja meg.</summary>
+            // megvásárolt banki modul; a program maga soha nem adja meg
             public bool BankiModul { get; set; }
         }
 
@@ -18,7 +18,6 @@ namespace Ber
             public string Nev { get; set; }
         }
 
-        /// <summary>Az aktuális vállalat azonosítója</summary>
         public static int AktualisVAzon { get; set; }
 
         public static DateTime AktualisSzamfejtesiDatum { get; set; }

@@ -19,12 +19,10 @@ namespace Ber
         protected ErrorProvider errorProviderAll;
         protected ToolTip toolTip;
 
-        /// <summary>Esc: EscGomb, Ctrl+Enter: CtrlEnterGomb, Ctrl+Delete: TorlesGomb</summary>
         public bool BillentyukezelesOsFormon { get; set; }
         public Button EscGomb { get; set; }
         public Button CtrlEnterGomb { get; set; }
         public Button TorlesGomb { get; set; }
-        /// <summary>Hibás vezérlőnél erre a lapra kell váltani</summary>
         public TabControl FoTabControl { get; set; }
 
         public OsForm()
@@ -49,7 +47,6 @@ namespace Ber
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        /// <summary>Szövegmezőbe lépéskor a tartalom kijelölése</summary>
         protected void AltalanosEventekBeallitasa(Control szulo)
         {
             foreach (Control c in szulo.Controls)
@@ -65,7 +62,6 @@ namespace Ber
             return g.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).FirstOrDefault(c => c.ErrorText != "");
         }
 
-        /// <summary>Hamis, ha van hibás vezérlő vagy cella (ezt adja vissza hibas-ban); igaz, ha minden rendben</summary>
         protected bool VaneHiba(Control szulo, ErrorProvider ep, out Control hibas)
         {
             // Mono: a GetError a szülőhöz rejtett (nem nyilvános típusú) hibaablakot ad, ezért másolaton megyünk végig, azok nélkül
@@ -83,7 +79,6 @@ namespace Ber
             return true;
         }
 
-        /// <summary>A hibás vezérlő lapjára vált, és oda (táblázatnál a hibás cellára) áll</summary>
         protected void HibasKontrolKezeles(Control control)
         {
             for (Control c = control; c != null; c = c.Parent)
@@ -94,7 +89,6 @@ namespace Ber
             control.Focus();
         }
 
-        /// <summary>A mező dátuma; üres vagy hibás mezőnél DateTime.MinValue, és hibaJelzes esetén a hiba az ErrorProviderre kerül</summary>
         public static DateTime DatumValidalas(MaskedTextBox mezo, ErrorProvider ep, bool hibaJelzes, bool uresLehet)
         {
             string s = new string(mezo.Text.Where(char.IsDigit).ToArray());
@@ -105,7 +99,6 @@ namespace Ber
             return jo ? datum : DateTime.MinValue;
         }
 
-        /// <summary>Felugró ablak megnyitása ennek az ablaknak a jobb oldalán vagy alján</summary>
         protected void PopupFormBeallitas(Form popup, MegjelenitesiMod mod, bool modalis, bool tulajdonos)
         {
             popup.StartPosition = FormStartPosition.Manual;
@@ -118,7 +111,6 @@ namespace Ber
                 popup.Show();
         }
 
-        /// <summary>Visszatér, amikor az ablakot bezárták</summary>
         public void VarAmigKeszenlesz()
         {
             while (Visible && !IsDisposed)

@@ -47,7 +47,6 @@ namespace Ber
 
         public abstract void Letrehoz();
 
-        /// <summary>Az összegek a szöveges mezőkbe, tizedes jegyre formázva; a nulla összeg nem kerül a mezőbe (üres marad)</summary>
         protected void OsszegekDokumentumba(int tizedes)
         {
             foreach (var e in MezoErtekek.dict)
@@ -55,7 +54,6 @@ namespace Ber
                     Mezok[e.Key] = e.Value.toStringHu(0, tizedes);
         }
 
-        /// <summary>A sablon kitöltése a mezőkkel és a vállalat, a személy fejadataival; visszaadja a megírt állomány útvonalát</summary>
         public string Ment(string fileNev)
         {
             if (vallalat != null)

@@ -15,12 +15,12 @@ namespace Ber
 
         public abstract List<ReportDataSource> AdatForras();
 
-        /// <summary>Ablak a riportnézővel, a definícióval és az adatforrásokkal</summary>
         public Form Megjelenit()
         {
             var viewer = new ReportViewer { Dock = DockStyle.Fill };
             viewer.LocalReport.ReportPath = Path.Combine(RTFRiportAlap.RiportKonyvtar, DefinicioNev);
-            viewer.LocalReport.DataSources.AddRange(AdatForras());
+            foreach (var forras in AdatForras())
+                viewer.LocalReport.DataSources.Add(forras);
             var ablak = new OsForm { Text = DefinicioNev, Width = 800, Height = 600 };
             ablak.Controls.Add(viewer);
             viewer.RefreshReport();

@@ -46,21 +46,18 @@ namespace Ber
             return Osszefuz(sz.IRSZAM, sz.HELYSEG + ",", sz.KOZTNEV, sz.KOZTER, sz.HAZSZAM, sz.EPULET, sz.LEPCSO, sz.EMELET, sz.AJTO).TrimEnd(',');
         }
 
-        /// <summary>12345678211 -> 12345678-2-11</summary>
         public static string AdoszamFormazasa(string adoszam)
         {
             string a = (adoszam ?? "").Replace("-", "").Trim();
             return a.Length == 11 ? a.Substring(0, 8) + "-" + a.Substring(8, 1) + "-" + a.Substring(9, 2) : adoszam;
         }
 
-        /// <summary>123456789 -> 123 456 789</summary>
         public static string TAJFormazas(string taj)
         {
             string t = (taj ?? "").Replace(" ", "").Replace("-", "");
             return t.Length == 9 ? t.Substring(0, 3) + " " + t.Substring(3, 3) + " " + t.Substring(6, 3) : taj;
         }
 
-        /// <summary>Egyéni vállalkozónál a vállalkozó adóazonosító jele, egyébként üres</summary>
         public static string EgyeniCegAdoazonosito(VALLAL v)
         {
             return v.VTIPUS == Allando.VallalkozasTipusa.Egyeni2 ? v.ADOAZON ?? "" : "";
@@ -98,7 +95,6 @@ namespace Ber
             return new string((s ?? "").Where(c => !char.IsWhiteSpace(c)).ToArray()).Replace('.', ',');
         }
 
-        /// <summary>A dátum utáni első munkanap (hétvége nélkül)</summary>
         public static DateTime KovektezoMunkanap(DateTime datum)
         {
             DateTime d = datum.Date.AddDays(1);
@@ -115,7 +111,6 @@ namespace Ber
             return null;
         }
 
-        /// <summary>A jogviszony munkaidős időszakai a megadott dátumok között</summary>
         public static List<Munkaido> OsszefuzMunkaido(JOGVISZONY jv, DateTime kezdet, DateTime veg, bool osszevon)
         {
             var lista = new List<Munkaido>();
@@ -126,7 +121,6 @@ namespace Ber
             return lista;
         }
 
-        /// <summary>Név szétbontása titulusra, családi névre és utónevekre</summary>
         public static void NevBontas(string nev, ref string titulus, ref string csaladiNev, ref string utonev)
         {
             var szavak = (nev ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -137,7 +131,6 @@ namespace Ber
             utonev = string.Join(" ", szavak.Skip(1));
         }
 
-        /// <summary>Adóazonosító jel ellenőrzése (8-as kezdet, ellenőrző szám); a benne kódolt születési dátumot is visszaadja</summary>
         public static bool AdoAzonositoEllenorzes(string adoazon, ref DateTime szulIdo)
         {
             if (adoazon == null || adoazon.Length != 10 || !adoazon.All(char.IsDigit) || adoazon[0] != '8')
@@ -151,7 +144,6 @@ namespace Ber
             return true;
         }
 
-        /// <summary>TAJ-szám ellenőrzése (ellenőrző számjegy); üres is jó, ha uresLehet</summary>
         public static bool TajSzamEllenorzes(string taj, bool uresLehet)
         {
             if (string.IsNullOrEmpty(taj))

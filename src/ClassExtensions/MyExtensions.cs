@@ -12,7 +12,6 @@ namespace ClassExtensions
     {
         public static readonly CultureInfo Hu = new CultureInfo("hu-HU");
 
-        /// <summary>Ezres tagolású magyar szám; hossz: legalább ilyen széles, jobbra igazítva</summary>
         public static string toStringHu(this decimal ertek, int hossz = 0, int tizedes = 0)
         {
             return ertek.ToString("N" + tizedes, Hu).PadLeft(hossz);
@@ -23,7 +22,6 @@ namespace ClassExtensions
             return ertek == null ? "" : ertek.Value.toStringHu(hossz, tizedes);
         }
 
-        /// <summary>Dátum: szöveges hónapnévvel (2020. október 31.) vagy számokkal (2020.10.31.)</summary>
         public static string toStringSpecHu(this DateTime datum, bool szoveges = false)
         {
             return szoveges ? datum.ToString("yyyy. MMMM d.", Hu) : datum.ToString("yyyy.MM.dd.", Hu);
@@ -65,7 +63,6 @@ namespace ClassExtensions
             return string.IsNullOrEmpty(s);
         }
 
-        /// <summary>Pontosan hossz karakter: jobbról szóközökkel kiegészítve vagy levágva</summary>
         public static string FixHossz(this string s, int hossz)
         {
             return (s ?? "").PadRight(hossz).Substring(0, hossz);
@@ -76,7 +73,6 @@ namespace ClassExtensions
             return Path.GetDirectoryName(fileNev);
         }
     
-        /// <summary>Nem kitölthető (vak) cella</summary>
         public static void VakMezo(this DataGridViewCell cella)
         {
             cella.ReadOnly = true;
@@ -84,7 +80,6 @@ namespace ClassExtensions
             cella.Style.BackColor = System.Drawing.Color.DarkGray;
         }
 
-        /// <summary>Számított cella: nem szerkeszthető; az összesítő félkövér</summary>
         public static void SzamitottMezo(this DataGridViewCell cella, bool osszesito)
         {
             cella.ReadOnly = true;

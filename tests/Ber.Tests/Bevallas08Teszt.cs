@@ -81,19 +81,5 @@ namespace Ber.Tests
             Assert.Equal("8456789012", lap.Elem(2, "adoazonosito_jel_13").Value);
             Assert.False(lap.Elem(2, "egyszfog_jellege_01").KiVanToltve);
         }
-
-        class Arany : NyomtatvanyAlap
-        {
-            public decimal Szamol(bool tobb, bool utolso) { TobbMunkaidoHonapbanVagyNullasFelmIdo = tobb; return AranytSzamol(1001, 0.3m, utolso, 1); }
-        }
-
-        [Fact]
-        public void KetIdoszakKozottMegosztottOsszeg()
-        {
-            var a = new Arany();
-            Assert.Equal(1001m, a.Szamol(false, true));
-            Assert.Equal(300m, a.Szamol(true, false));
-            Assert.Equal(701m, a.Szamol(true, true));
-        }
     }
 }

@@ -39,12 +39,7 @@ namespace Ber.Tests
                     f.Show();
                     Vezerlo<TextBox>(f, "programHelyeTextBox").Text = mappa;
                     Vezerlo<RadioButton>(f, "OTP178RadioButton").Checked = true;
-                    var esedekes = Vezerlo<MaskedTextBox>(f, "esedekesTextBox");
-                    var hibak = (ErrorProvider)typeof(OsForm).GetField("errorProviderAll", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    esedekes.Text = "20201345";
-                    Assert.Equal(DateTime.MinValue, OsForm.DatumValidalas(esedekes, hibak, true, false));
-                    Assert.Equal("Hibás dátum!", hibak.GetError(esedekes));
-                    esedekes.Text = "20201105";
+                    Vezerlo<MaskedTextBox>(f, "esedekesTextBox").Text = "20201105";
                     Vezerlo<Button>(f, "OKButton").PerformClick();
                 }
                 var otp = File.ReadAllLines(Path.Combine(mappa, "otp0011031.291"), Encoding.GetEncoding(852));

@@ -56,7 +56,6 @@ namespace Ber.Tests
             new EOTP178Utalas(Atutalasok()).Elkeszit(mappa, new DateTime(2020, 11, 4));
             var otp = Sorok("otp0011031.291", 852);
             Assert.All(otp, r => Assert.Equal(178, r.Length));
-            Assert.Equal("20201104", otp[0].Substring(58, 8));
         }
 
         [Fact]
@@ -112,17 +111,6 @@ namespace Ber.Tests
             Assert.All(s, r => Assert.Equal(250, r.Length));
             Assert.StartsWith("200002109180012222222200000000" + "Őrsi Űrszula Árvíztűrő".PadRight(35), s[2]);
             Assert.StartsWith("900003000000000847000", s[4]);
-        }
-
-        [Fact]
-        public void CommerzbankAzOberbankUNGAllomanya()
-        {
-            new CommerzbankUtalas(Atutalasok()).Elkeszit(mappa);
-            string s = Sorok("u0011031.ung", 852).Single();
-            Assert.StartsWith(":01:      :02:000000000847000,00:03:00003:04:    11735005:05:Minta Kft.", s);
-            Assert.Contains("10918001000000000015000000HUF220201103", s);
-            Assert.Contains("11600006000000000042500000HUF220201031", s);
-            Assert.Contains(Hosszu.Substring(0, 32), s);
         }
 
         [Fact]

@@ -44,7 +44,6 @@ namespace Ber
             }
         }
 
-        /// <summary>A kitöltött mezők állományba: lap, ismétlés sorszáma, mező, érték; visszaadja az útvonalat</summary>
         public string Ment()
         {
             var sb = new StringBuilder();

@@ -40,7 +40,6 @@ namespace Ber
             return elem;
         }
 
-        /// <summary>A kitöltött mezők: (lap sorszáma, mező, érték)</summary>
         public IEnumerable<Tuple<int, string, string>> KitoltottMezok()
         {
             return lapok.SelectMany(l => l.Value.Where(m => m.Value.KiVanToltve).Select(m => Tuple.Create(l.Key, m.Key, m.Value.Value)));
@@ -55,10 +54,8 @@ namespace Ber
         protected VALLAL vallalat;
         protected SZEMELY aktualisSzemely;
 
-        /// <summary>A hónapban több munkaidős időszak van: az összegeket arányosan kell megosztani</summary>
         protected bool TobbMunkaidoHonapbanVagyNullasFelmIdo;
 
-        /// <summary>Az első sorszám (legalább jogviszonySzama), amelyen a lap még nincs kitöltve</summary>
         protected int ElsoSzabadOldal(NyomtatvanyElemDictionary szem, string lapSzam, int jogviszonySzama)
         {
             while (szem.Elem(jogviszonySzama, "adoazonosito_jel_" + lapSzam).KiVanToltve)
@@ -66,7 +63,6 @@ namespace Ber
             return jogviszonySzama;
         }
 
-        /// <summary>Dátum a nyomtatványon: ééééhhnn, vagy röviden hhnn</summary>
         protected string datumforma(DateTime datum, bool rovid)
         {
             return datum.ToString(rovid ? "MMdd" : "yyyyMMdd");
@@ -79,15 +75,11 @@ namespace Ber
             return "20";
         }
 
-        /// <summary>A jogviszony kezdete (ééhhnn)</summary>
         protected string JogviszonyTolRovidFejelc(SZAMFEJT sz)
         {
             return sz.JOGVISZONY.BELEPES?.ToString("yyMMdd") ?? "000000";
         }
 
-        /// <summary>
-        /// Két munkaidős időszak közt megosztott összeg: az első időszak az arányos részt kapja, az utolsó a maradékot
-        /// </summary>
         protected decimal AranytSzamol(decimal ertek, decimal arany, bool utolso, int jogviszonySzama)
         {
             if (!TobbMunkaidoHonapbanVagyNullasFelmIdo)

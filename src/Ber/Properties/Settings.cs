@@ -7,7 +7,6 @@ namespace Ber.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
-        /// <summary>Az utolsó elektronikus utalási állomány mappája</summary>
         [UserScopedSetting]
         [DefaultSettingValue("")]
         public string UtolsoEUtalasUtvonal
@@ -16,7 +15,6 @@ namespace Ber.Properties
             set => this[nameof(UtolsoEUtalasUtvonal)] = value;
         }
 
-        /// <summary>Az utoljára választott bank gombjának neve</summary>
         [UserScopedSetting]
         [DefaultSettingValue("")]
         public string UtolsoHasznaltEBankGomb

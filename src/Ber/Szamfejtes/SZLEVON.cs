@@ -4,7 +4,6 @@ namespace Ber
 {
     public partial class SZLEVON
     {
-        /// <summary>A ténylegesen levont összeg: a havi levonás, legfeljebb a még fennálló tartozás</summary>
         public void SzetosztasSzamitas()
         {
             decimal levonas = LEVOSSZEG ?? 0;

@@ -6,7 +6,6 @@ namespace Ber
 {
     public abstract partial class Szamfejtes
     {
-        /// <summary>A számfejtett sor</summary>
         protected SZAMFEJT szDB;
 
         protected DateTime SzamfejtesKezdet => szDB.SzamfejtesKezdet;
@@ -20,20 +19,17 @@ namespace Ber
 
         public abstract void Szamol();
 
-        /// <summary>Nyugdíjas alkalmazott: a foglalkoztatás módja nyugdíjas</summary>
         public static bool NyugdijasAlkalmazottF(SZAMFEJT sz)
         {
             return AlkalmazottJellegek.Contains(sz.FOGJEL) && sz.FOGMOD == Allando.FoglalkoztatasModja.Nyugdijas3;
         }
 
-        /// <summary>Vett-e igénybe a sor szociális hozzájárulási adó kedvezményt</summary>
         public static bool VaneIgenybevettSzochoKedv(SZAMFEJT sz)
         {
             return new[] { sz.SzochoKedv000SzazAlap, sz.SzochoKedv050SzazAlap, sz.MegvaltozottMunkakepessegKedvOsszeg }
                    .Concat(EgyebSzochoKedvezmenyek(sz)).Any(k => k != null);
         }
 
-        /// <summary>A sorra rögzített, nem a megváltozott munkaképesség utáni szociális hozzájárulási adó kedvezmények</summary>
         protected static decimal?[] EgyebSzochoKedvezmenyek(SZAMFEJT sz)
         {
             return new[] { sz.Alatt25PalyakezdoKedvOsszeg, sz.TartosAllaskeresoKedvOsszeg, sz.GyedetKovetoKedvOsszeg,

@@ -39,7 +39,6 @@ namespace Ber
         protected virtual string Elotag => "bb";
         protected virtual Encoding Kodolas => Encoding.GetEncoding(852);
 
-        /// <summary>A rekord mezői rögzített szélességgel, 200 karakterre kiegészítve</summary>
         protected virtual string Rekord(params string[] mezok) => string.Concat(mezok).FixHossz(200);
 
         public bool Elkeszit(string utvonal)

@@ -26,7 +26,6 @@ namespace Ber
 
         protected virtual string Kiterjesztes => "HUF";
 
-        /// <summary>Az EDIFACT elválasztójelei elé ? kerül</summary>
         static string Edi(string s)
         {
             var sb = new StringBuilder();

@@ -20,18 +20,15 @@ namespace Ber
             Atutalandok = atutalandok;
         }
 
-        /// <summary>Az OberbankUtalas mintájára: előtag + vállalatazonosító + a számfejtés hónapja és napja</summary>
         protected static string FileNev(string elotag, string kiterjesztes)
         {
             return elotag + Segedeszkoz.VAzonMegjelenitFormara(Globalis.AktualisVAzon) + Globalis.AktualisSzamfejtesiDatum.ToString("MMdd") + "." + kiterjesztes;
         }
 
-        /// <summary>Az értéknap; ha nincs megadva, a számfejtés dátuma</summary>
         protected static DateTime Erteknap(AtutalandoElem a) => a.ErtekNap ?? Globalis.AktualisSzamfejtesiDatum;
 
         protected static DateTime Kelte(AtutalandoElem a) => a.MegbizasKelte ?? Globalis.AktualisSzamfejtesiDatum;
 
-        /// <summary>Egész forint (a fillér elhagyva), balról nullákkal hossz jegyre kiegészítve</summary>
         protected static string Osszeg(decimal osszeg, int hossz)
         {
             return Segedeszkoz.Right(new string('0', hossz) + ((long)osszeg).ToString(), hossz);
@@ -42,7 +39,6 @@ namespace Ber
             return (formazott ?? "").Replace("-", "").Replace(" ", "");
         }
 
-        /// <summary>A közlemény resz-edik (0-tól), hossz karakteres darabja</summary>
         protected static string KozlemenyResz(string kozlemeny, int resz, int hossz)
         {
             return (kozlemeny ?? "").FixHossz((resz + 1) * hossz).Substring(resz * hossz, hossz);
