@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -44,6 +45,7 @@ namespace Ber.Tests
                 }
                 var otp = File.ReadAllLines(Path.Combine(mappa, "otp0011031.291"), Encoding.GetEncoding(852));
                 Assert.Equal(7, otp.Length);
+                Assert.All(otp, r => Assert.Equal(178, r.Length));
                 Assert.Equal("20201105", otp[0].Substring(58, 8));
                 Assert.StartsWith("030000050000000000969500", otp[6]);
                 Properties.Settings.Default.Reload();
@@ -56,7 +58,7 @@ namespace Ber.Tests
                     Assert.True(Vezerlo<RadioButton>(f, "OTP178RadioButton").Checked);
                     Assert.Equal(mappa, Vezerlo<TextBox>(f, "programHelyeTextBox").Text);
 
-                    var beirasok = new System.Collections.Generic.List<string>();
+                    var beirasok = new List<string>();
                     var idozito = new Timer { Interval = 200 };
                     idozito.Tick += (o, e) =>
                     {

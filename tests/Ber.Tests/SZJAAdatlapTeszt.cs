@@ -1,4 +1,5 @@
-﻿using System;
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Adatbazis;
@@ -71,7 +72,7 @@ namespace Ber.Tests
         [Fact]
         public void SZJAAdatlapMegszuntJogviszonybolAKerdesre()
         {
-            var uzenetek = new System.Collections.Generic.List<string>();
+            var uzenetek = new List<string>();
             var idozito = new Timer { Interval = 100 };
             idozito.Tick += (o, e) =>
             {

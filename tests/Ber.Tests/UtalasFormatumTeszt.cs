@@ -51,14 +51,6 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void OTP178()
-        {
-            new EOTP178Utalas(Atutalasok()).Elkeszit(mappa, new DateTime(2020, 11, 4));
-            var otp = Sorok("otp0011031.291", 852);
-            Assert.All(otp, r => Assert.Equal(178, r.Length));
-        }
-
-        [Fact]
         public void TagoltEsMKB()
         {
             new TagoltUtalas(Atutalasok()).Elkeszit(mappa);
