@@ -245,7 +245,7 @@ namespace Ber
             Mezok["FELJEGYZESEK"] = Mezok["FELJEGYZESEK"] + "egészségbiztosítási járulék alap:" + (szamfejtesek.Sum(sz => sz.TermEgeszsegBiztJarulekAlap) + (jv.HozottJarulekAdatokIgazolasra == false ? 0 : jv.HozottElozoEgbiztJarulekAlap ?? 0)).toStringHu(0, 0) + "\n";
 
             if (MezoErtekek["611-B"] != 0)
-                Mezok["n"] = (jv.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.Nincs1) ? Allando.CsaladVHazasMegosztasAdatlap.Egyedul1 : Allando.CsaladVHazasMegosztasAdatlap.Megosztva2;
+                Mezok["n"] = (jv.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.Nincs1 || jv.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.OsszegSajatJogv4) ? Allando.CsaladVHazasMegosztasAdatlap.Egyedul1 : Allando.CsaladVHazasMegosztasAdatlap.Megosztva2;
 
             if (MezoErtekek["1-D"] == 0)
             {
@@ -419,6 +419,8 @@ namespace Ber
             {
                 int sorszam = 0;
                 int.TryParse(ertek.AdatlapSor, out sorszam);
+                //a számfejtés adója soronként csak egyszer, az első jogcímnél
+                bool szamfejtesElsoJogcime = csoportositottJuttatasok.First(g => g.AdatlapSor == ertek.AdatlapSor && g.Szamfejtes == ertek.Szamfejtes) == ertek;
 
                 //bevallási sor = nem rendszeres cimkével
                 if (sorszam == 2 || sorszam == 3 || sorszam == 6 || sorszam == 7 || sorszam == 14 || sorszam == 16 || sorszam == 17)
@@ -460,8 +462,8 @@ namespace Ber
                     case 175://n
                         MezoErtekek[ertek.AdatlapSor.ToString() + "-B"] += ertek.Osszeg;
                         MezoErtekek[ertek.AdatlapSor.ToString() + "-C"] += ertek.Adoalap;
-                        MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += ertek.Szamfejtes.NemOsszevonandoSZJA_ + ertek.Szamfejtes.SZJALenemvonhatoOsszeg;
-                        MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += ertek.Szamfejtes.NemOsszevonandoSZJA_;                        
+                        MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ + ertek.Szamfejtes.SZJALenemvonhatoOsszeg : 0;
+                        MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ : 0;                        
                         break;
                 }
 
@@ -470,8 +472,8 @@ namespace Ber
                 {
                     MezoErtekek[ertek.AdatlapSor.ToString() + "-B"] += ertek.Osszeg;
                     MezoErtekek[ertek.AdatlapSor.ToString() + "-C"] += ertek.Adoalap;
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += ertek.Szamfejtes.NemOsszevonandoSZJA_ + ertek.Szamfejtes.SZJALenemvonhatoOsszeg;
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += ertek.Szamfejtes.NemOsszevonandoSZJA_ - (ertek.Szamfejtes.SZJALenemvonhatoKod.NullOrEmpty() ? ertek.Szamfejtes.EgyebOsztalekElolegAdoja : 0);                    
+                    MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ + ertek.Szamfejtes.SZJALenemvonhatoOsszeg : 0;
+                    MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ - (ertek.Szamfejtes.SZJALenemvonhatoKod.NullOrEmpty() ? ertek.Szamfejtes.EgyebOsztalekElolegAdoja : 0) : 0;                    
                 }
 
                 if (sorszam == 175)//n
@@ -537,7 +539,7 @@ namespace Ber
         {
             if (Mezok["175-A"] == "")
                     Mezok["175-A"] = szoveg.Left(20);
-            else
+            else if (Mezok["175-A"] != szoveg.Left(20))
                     Mezok["175-A"] = "többféle";
         }
 

@@ -66,6 +66,7 @@ namespace Ber.Tests
                         if (popup == null) return;
                         idozito.Stop();
                         var g = popup.osszegekGrid;
+                        g.Sort(g.Columns["Kedvezmenyezett"], System.ComponentModel.ListSortDirection.Descending);
                         var cella = g.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Kovács Anna").Cells["Osszeg"];
                         foreach (var szoveg in new[] { "abc", "250000" })
                         {

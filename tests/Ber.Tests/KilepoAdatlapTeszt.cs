@@ -76,5 +76,24 @@ namespace Ber.Tests
             Assert.Equal(1680000m.toStringHu(), r.Mezok["18-D"]);
             Assert.Equal("többféle", r.Mezok["175-A"]);
         }
+
+        [Fact]
+        public void ForrasadoSzamfejtesenkentEgyszerEgyfeleJovedelemEsSajatJoguMegosztas()
+        {
+            var jv = Jogviszony(5);
+            jv.EltartottKedvMegosztasMod = 4;
+            foreach (var sz in jv.SZAMFEJT)
+                sz.SZEJUT.Add(new SZEJUT { SZAMFEJT = sz, EGYEBJUT = DB.DbForintBer.EGYEBJUT.Find(4), AdatlapSor = "175", OSSZEG = 10000, AdoAlap = 10000 });
+            var okt = jv.SZAMFEJT.Single(s => s.IDOSZAK == 10);
+            okt.SZEJUT.Add(new SZEJUT { SZAMFEJT = okt, EGYEBJUT = DB.DbForintBer.EGYEBJUT.Find(2), AdatlapSor = "165", OSSZEG = 30000, AdoAlap = 30000 });
+            okt.SZEJUT.Add(new SZEJUT { SZAMFEJT = okt, EGYEBJUT = DB.DbForintBer.EGYEBJUT.Find(3), AdatlapSor = "165", OSSZEG = 20000, AdoAlap = 20000 });
+
+            var r = Szamol(5);
+            Assert.Equal(50000m.toStringHu(), r.Mezok["165-B"]);
+            Assert.Equal(15000m.toStringHu(), r.Mezok["165-D"]);
+            Assert.Equal(15000m.toStringHu(), r.Mezok["165-E"]);
+            Assert.Equal("Osztalék", r.Mezok["175-A"]);
+            Assert.Equal("1", r.Mezok["n"]);
+        }
     }
 }

@@ -49,10 +49,12 @@ namespace Ber.Tests
         [Fact]
         public void EgyebKifizetesekIgazolasaJuttatasokkal()
         {
+            var okt = Jogviszony(5).SZAMFEJT.Single(s => s.IDOSZAK == 10);
+            okt.SZEJUT.Add(new SZEJUT { SZAMFEJT = okt, EGYEBJUT = DB.DbForintBer.EGYEBJUT.Find(4), OSSZEG = 50000, AdoAlap = 50000 });
             Assert.Contains("Megnvezes: - ebből adóalap", Megjelenitett(new EgyebKifizetesekIgazolas(5).Megjelenit()));
             Assert.Equal(new[] {
-                "Jutalom=50000", "Külföldi napidíj=20000", "- ebből adóalap=8000", "Osztalék=100000",
-                "Összevonandó SZJA-alap (kedvezmények nélkül)=840000", "- Családi kedvezmény=40000", "Összevonandó SZJA-alap=800000",
+                "Jutalom=50000", "Külföldi napidíj=20000", "- ebből adóalap=8000", "Osztalék=150000",
+                "Összevonandó SZJA-alap (kedvezmények nélkül)=420000", "- Családi kedvezmény=20000", "Összevonandó SZJA-alap=400000",
                 "Összes levont SZJA-előleg=72500",
                 "Nem összevonandó SZJA=15000", "-ebből ténylegesen levont adó=15000",
                 "Nyugdíjjárulék alap=700000", "Nyugdíjjárulék=70000", "Egészségbiztosítási járulék alap=700000",

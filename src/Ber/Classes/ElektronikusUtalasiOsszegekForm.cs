@@ -32,7 +32,7 @@ namespace Ber.Classes
             osszegekGrid.Columns["Kedvezmenyezett"].ReadOnly = osszegekGrid.Columns["Szamlaszam"].ReadOnly = true;
             osszegekGrid.Columns["Osszeg"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             foreach (var a in atutalandok)
-                osszegekGrid.Rows.Add(a.Kedvezmenyezett, a.KedvSzamlaszamFormazott, a.Osszeg.toStringHu());
+                osszegekGrid.Rows[osszegekGrid.Rows.Add(a.Kedvezmenyezett, a.KedvSzamlaszamFormazott, a.Osszeg.toStringHu())].Tag = a;
             this.atutalandok = atutalandok;
             osszegekGrid.CellEndEdit += OsszegekGrid_CellEndEdit;
             OsszesenKiirasa();
@@ -57,8 +57,9 @@ namespace Ber.Classes
                 c.ErrorText = "Hibás érték!";
                 return;
             }
-            atutalandok[e.RowIndex].Osszeg = Segedeszkoz.toDecimal(s);
-            c.Value = atutalandok[e.RowIndex].Osszeg.toStringHu();
+            var a = (AtutalandoElem)osszegekGrid.Rows[e.RowIndex].Tag;
+            a.Osszeg = Segedeszkoz.toDecimal(s);
+            c.Value = a.Osszeg.toStringHu();
             c.ErrorText = "";
             OsszesenKiirasa();
         }

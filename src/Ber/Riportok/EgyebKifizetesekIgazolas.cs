@@ -87,7 +87,7 @@ namespace Ber
             l.Add(new EgyebReszletek { });
 
             List<SZAMFEJT> szamfejt = jogviszony .SZAMFEJT.Where(sz => sz.AKTUALIS && !sz.HOKOZI).ToList();
-            var szejutok = szamfejt.SelectMany(o => o.SZEJUT).Where(s => s.EGYEBJUT.SzamitasiMod == Allando.EgyebjutSzamitasiMod.Osszevon1);
+            var szejutok = szamfejt.SelectMany(o => o.SZEJUT).Where(s => s.EGYEBJUT.SzamitasiMod == Allando.EgyebjutSzamitasiMod.Osszevon1).GroupBy(s => s.SZAMFEJT).Select(g => g.First());
 
             var sz_osszevonando_SZJA_alap_kedv_nelkul = szejutok.Sum(s => s.SZAMFEJT.SZJAAlap + s.SZAMFEJT.Anya4GyermekSZJAKedvOsszeg + s.SZAMFEJT.HazasKedvezmenyErteke + s.SZAMFEJT.EltartottKedvezmenyErteke);
             var sz_Anya4GyermekSZJAKedvOsszeg = szejutok.Sum(s => s.SZAMFEJT.Anya4GyermekSZJAKedvOsszeg);
@@ -134,7 +134,7 @@ namespace Ber
             l.Add(new EgyebReszletek { });
 
 
-            var nemOsszevon = szamfejt.SelectMany(o => o.SZEJUT).Where(s => s.EGYEBJUT.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemOsszevon2);
+            var nemOsszevon = szamfejt.SelectMany(o => o.SZEJUT).Where(s => s.EGYEBJUT.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemOsszevon2).GroupBy(s => s.SZAMFEJT).Select(g => g.First());
             var sz_NemOsszevonandoSZJA = nemOsszevon.Sum(s => s.SZAMFEJT.NemOsszevonandoSZJA_ + s.SZAMFEJT.SZJALenemvonhatoOsszeg);
             var sz_tenylegesenLevontAdo = nemOsszevon.Sum(s => s.SZAMFEJT.NemOsszevonandoSZJA_);
             var sz_osztalekElolegAdoja = nemOsszevon.Sum(s => s.SZAMFEJT.EgyebOsztalekElolegAdoja);
