@@ -9,12 +9,12 @@ namespace Ber
     {
         public static class FoglalkoztatasJellege
         {
-            public const string Ostermelo_Vallakozo1 = "1";
+            public const string Ostermelo_Vallalkozo1 = "1";
             public const string Alkalmazott2 = "2";
             public const string SzakmunkasTanulo3 = "3";
             public const string Kozfoglalkoztatott4 = "4";
             public const string Egyeb5 = "5";
-            public const string EgyszerusitettFoglalkoztats6 = "6";
+            public const string EgyszerusitettFoglalkoztatas6 = "6";
             public const string Bedolgozo7 = "7";
         }
 

@@ -81,7 +81,7 @@ namespace Ber
             return objReturn;
         }
 
-        public SZEMELY SzemelyHozzád(EFOSor eFOSor)
+        public SZEMELY SzemelyHozzaad(EFOSor eFOSor)
         {
             SZEMELY sz = new SZEMELY();
 

@@ -88,7 +88,7 @@ namespace Ber
             foreach (var s in sorok.Where(s => s.FeldolgozasiEredmeny.NullOrEmpty()))
                 if (!DB.vallalat.SZEMELY.Any(sz => sz.ADOAZON == s.Adoazonosito))
                 {
-                    olvaso.SzemelyHozzád(s);
+                    olvaso.SzemelyHozzaad(s);
                     db++;
                 }
             Frissit();

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace Ber
 {
     /// <summary>Azonosító-szöveg pár (pl. legördülő lista eleme)</summary>
-    public class q<TA, TS>
+    public class AzonSzovegPar<TA, TS>
     {
-        public q(TA azon, TS szoveg)
+        public AzonSzovegPar(TA azon, TS szoveg)
         {
             Azon = azon;
             Szoveg = szoveg;

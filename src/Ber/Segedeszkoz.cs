@@ -95,7 +95,7 @@ namespace Ber
             return new string((s ?? "").Where(c => !char.IsWhiteSpace(c)).ToArray()).Replace('.', ',');
         }
 
-        public static DateTime KovektezoMunkanap(DateTime datum)
+        public static DateTime KovetkezoMunkanap(DateTime datum)
         {
             DateTime d = datum.Date.AddDays(1);
             while (d.DayOfWeek == DayOfWeek.Saturday || d.DayOfWeek == DayOfWeek.Sunday)

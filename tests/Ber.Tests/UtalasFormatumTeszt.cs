@@ -97,7 +97,7 @@ namespace Ber.Tests
         [Fact]
         public void RaiffeisenExpress()
         {
-            new RaiffesisenExpressUtalas(Atutalasok()).Elkeszit(mappa);
+            new RaiffeisenExpressUtalas(Atutalasok()).Elkeszit(mappa);
             var s = Sorok("rai0011031.txt", 852);
             Assert.Equal(5, s.Length);
             Assert.All(s, r => Assert.Equal(250, r.Length));

@@ -10,7 +10,7 @@ namespace Ber
     {
         private void Lap08M_10(SZAMFEJT sz, NyomtatvanyElemDictionary szem, NyomtatvanyElemDictionary ceges, int jogviszonySzama)
         {
-            if (sz.FOGJEL == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6)
+            if (sz.FOGJEL == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztatas6)
                 return;
             if (sz.UtolsoMunkanap != null && (sz.UtolsoMunkanap < sz.SzamfejtesKezdet))
                 return;
@@ -51,7 +51,7 @@ namespace Ber
 
             szem["nyugdijkod10"].Value = sz.AlkMinNyugdijKod ?? "0";   //szabalytalan jogviszonynal 0
             szem["alk_minosege_azonosito10"].Value = AlkalmazasMinosegeKod(sz);  //szabalytalan jogviszonynal =szabalytalan jogviszonynal 0, akkor is fix 60
-            szem["jogviszony_tol_rovid_fejlec10"].Value = JogviszonyTolRovidFejelc(sz);
+            szem["jogviszony_tol_rovid_fejlec10"].Value = JogviszonyTolRovidFejlec(sz);
             szem["jogviszony_sorszam10"].Value = jogviszonySzama.ToString("D3");
 
             // Értékhatár
@@ -118,7 +118,7 @@ namespace Ber
 
         private void Lap08M_12(SZAMFEJT sz, NyomtatvanyElemDictionary szem, NyomtatvanyElemDictionary ceges, int jogviszonySzama)
         {
-            if (sz.FOGJEL == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6)
+            if (sz.FOGJEL == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztatas6)
                 return;
             if (sz.UtolsoMunkanap != null && (sz.UtolsoMunkanap < sz.SzamfejtesKezdet))
                 return;
@@ -163,7 +163,7 @@ namespace Ber
 
                 szem["nyugdijkod12"].Value = sz.AlkMinNyugdijKod ?? "0";      //szabalytalan jogviszonynal 0
                 szem["alk_minosege_azonosito12"].Value = AlkalmazasMinosegeKod(sz);  //szabalytalan jogviszonynal =szabalytalan jogviszonynál 0, akkor is fix 60
-                szem["jogviszony_tol_rovid_fejlec12"].Value = JogviszonyTolRovidFejelc(sz);
+                szem["jogviszony_tol_rovid_fejlec12"].Value = JogviszonyTolRovidFejlec(sz);
                 szem["jogviszony_sorszam12"].Value = jogviszonySzama.ToString("D3");
 
 
@@ -268,7 +268,7 @@ namespace Ber
 
         private void Lap08M_13(SZAMFEJT sz, NyomtatvanyElemDictionary szem, NyomtatvanyElemDictionary ceges, int jogviszonySzama, ref int egyszerusitettJogviszonySzam)
         {
-            if (sz.FOGJEL != Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6)
+            if (sz.FOGJEL != Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztatas6)
                 return;
             int lap = egyszerusitettJogviszonySzam / 16 + 1;
             int allat = egyszerusitettJogviszonySzam % 16;

@@ -70,12 +70,12 @@ namespace Ber
 
         protected string AlkalmazasMinosegeKod(SZAMFEJT sz)
         {
-            if (sz.FOGJEL == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6) return "60";
-            if (sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1) return "25";
+            if (sz.FOGJEL == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztatas6) return "60";
+            if (sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1) return "25";
             return "20";
         }
 
-        protected string JogviszonyTolRovidFejelc(SZAMFEJT sz)
+        protected string JogviszonyTolRovidFejlec(SZAMFEJT sz)
         {
             return sz.JOGVISZONY.BELEPES?.ToString("yyMMdd") ?? "000000";
         }

@@ -90,10 +90,10 @@ namespace Ber
             Mezok["KORABBI_JOV"] = "N";
             if (jv.KilepoAdatlapAdat != null && jv.KilepoAdatlapAdat.Count > 0) Mezok["KORABBI_JOV"] = "I";
 
-            MezoErtekek["1-D"] = szamfejtesek.Where(sz => !sz.OsztonDijas && sz.FOGJEL != Allando.FoglalkoztatasJellege.SzakmunkasTanulo3 && !(sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1)).Sum(sz => (sz.KeziAlapBer ?? sz.AlapBer) + sz.FizTavolletBere + sz.TeljesitmenyBer + sz.BerpotlekokBere + sz.BetegSzabEllatasDija + sz.BetegszabadsagKorrekcioPenz - sz.EKHOsJovedelem - sz.HallgatoiMunkSzerzAdomentesOsszegSZJA - (sz.KulfoldonDolgozikAdomentesOsszeg ?? 0) - sz.OsztondijasAdomentesOsszeg) ?? 0;
+            MezoErtekek["1-D"] = szamfejtesek.Where(sz => !sz.OsztonDijas && sz.FOGJEL != Allando.FoglalkoztatasJellege.SzakmunkasTanulo3 && !(sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1)).Sum(sz => (sz.KeziAlapBer ?? sz.AlapBer) + sz.FizTavolletBere + sz.TeljesitmenyBer + sz.BerpotlekokBere + sz.BetegSzabEllatasDija + sz.BetegszabadsagKorrekcioPenz - sz.EKHOsJovedelem - sz.HallgatoiMunkSzerzAdomentesOsszegSZJA - (sz.KulfoldonDolgozikAdomentesOsszeg ?? 0) - sz.OsztondijasAdomentesOsszeg) ?? 0;
             MezoErtekek["1-D"] = MyExtensions.HaNegativLegyenNulla(MezoErtekek["1-D"]);
 
-            MezoErtekek["1-E"] = szamfejtesek.Where(sz => !sz.OsztonDijas && sz.FOGJEL != Allando.FoglalkoztatasJellege.SzakmunkasTanulo3 && !(sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1)).Sum(sz => (sz.Anya4GyermekSZJAKedvOsszeg + sz.Anya4GyermekSZJAKedvAtalanyOsszeg-sz.NemRendszereJovedelemDijaAnyak4GyerErv-sz.EgyebJuttatasokDijaAnyak4GyerErv) ?? 0);
+            MezoErtekek["1-E"] = szamfejtesek.Where(sz => !sz.OsztonDijas && sz.FOGJEL != Allando.FoglalkoztatasJellege.SzakmunkasTanulo3 && !(sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1)).Sum(sz => (sz.Anya4GyermekSZJAKedvOsszeg + sz.Anya4GyermekSZJAKedvAtalanyOsszeg-sz.NemRendszereJovedelemDijaAnyak4GyerErv-sz.EgyebJuttatasokDijaAnyak4GyerErv) ?? 0);
 
             Mezok["2"] = Mezok["2-B"] = Mezok["2-C"] = Mezok["2-D"] = Mezok["2-E"] = "";
 
@@ -101,8 +101,8 @@ namespace Ber
 
             Mezok["4-D"] = Mezok["4-E"] = "";
 
-            MezoErtekek["5-D"] = szamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1).Sum(sz => (sz.KeziAlapBer ?? sz.AlapBer)) ?? 0;
-            MezoErtekek["5-E"] = szamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1).Sum(sz => (sz.Anya4GyermekSZJAKedvOsszeg + sz.Anya4GyermekSZJAKedvAtalanyOsszeg)) ?? 0;
+            MezoErtekek["5-D"] = szamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1).Sum(sz => (sz.KeziAlapBer ?? sz.AlapBer)) ?? 0;
+            MezoErtekek["5-E"] = szamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1).Sum(sz => (sz.Anya4GyermekSZJAKedvOsszeg + sz.Anya4GyermekSZJAKedvAtalanyOsszeg)) ?? 0;
             Mezok["6"] = Mezok["6-B"] = Mezok["6-C"] = Mezok["6-D"] = Mezok["6-E"] = "";
             Mezok["7"] = Mezok["7-B"] = Mezok["7-C"] = Mezok["7-D"] = "";
             Mezok["701-B"] = Mezok["701-C"] = Mezok["701-D"] = "";
@@ -156,7 +156,7 @@ namespace Ber
 
             MezoErtekek["56-A"] = szamfejtesek.Sum(sz => sz.NemOsszevonandoOsztalekElolegSZJA) ?? 0;
             MezoErtekek["56-B"] = szamfejtesek.Sum(sz => sz.NemOsszevonandoOsztalekElolegOsszeg) ?? 0;
-            MezoErtekek["57-B"] = szamfejtesek.Where(sz => !sz.OsztonDijas && sz.FOGJEL != Allando.FoglalkoztatasJellege.SzakmunkasTanulo3 && !(sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1)).Sum(sz => sz.KulfoldonDolgozikAdomentesOsszeg) ?? 0;
+            MezoErtekek["57-B"] = szamfejtesek.Where(sz => !sz.OsztonDijas && sz.FOGJEL != Allando.FoglalkoztatasJellege.SzakmunkasTanulo3 && !(sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1)).Sum(sz => sz.KulfoldonDolgozikAdomentesOsszeg) ?? 0;
 
 
 
@@ -175,10 +175,10 @@ namespace Ber
 
                 var honapSzamfejtesek = szamfejtesek.Where(sz => sz.IDOSZAK == honap);
 
-                MezoErtekek["IV_" + honap.ToString() + "-A"] = honapSzamfejtesek.Where(s => (s.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1)).Sum(sz => sz.OsszevontAdoAlap) ?? 0;
+                MezoErtekek["IV_" + honap.ToString() + "-A"] = honapSzamfejtesek.Where(s => (s.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1)).Sum(sz => sz.OsszevontAdoAlap) ?? 0;
                 MezoErtekek["IV_" + honap.ToString() + "-B"] = MezoErtekek["IV_" + honap.ToString() + "-A"] * 0.17M;
-                MezoErtekek["IV_" + honap.ToString() + "-A"] += honapSzamfejtesek.Where(s => s.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1).Sum(sz => sz.NyugdijJarulekAlap) ?? 0;
-                MezoErtekek["IV_" + honap.ToString() + "-B"] += honapSzamfejtesek.Where(s => s.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1).Sum(sz => sz.NyugdijjJarulekOsszeg + sz.TermEgeszsegBiztJarulekOsszeg + sz.PenzbeliEgeszsegBiztJarulekOsszeg + sz.CsaladiKedvTermbenijarOsszeg + sz.CsaladiKedvPenzbenijarOsszeg + sz.CsaladiKedvNyugdijjarOsszeg) ?? 0;
+                MezoErtekek["IV_" + honap.ToString() + "-A"] += honapSzamfejtesek.Where(s => s.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1).Sum(sz => sz.NyugdijJarulekAlap) ?? 0;
+                MezoErtekek["IV_" + honap.ToString() + "-B"] += honapSzamfejtesek.Where(s => s.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1).Sum(sz => sz.NyugdijjJarulekOsszeg + sz.TermEgeszsegBiztJarulekOsszeg + sz.PenzbeliEgeszsegBiztJarulekOsszeg + sz.CsaladiKedvTermbenijarOsszeg + sz.CsaladiKedvPenzbenijarOsszeg + sz.CsaladiKedvNyugdijjarOsszeg) ?? 0;
                 MezoErtekek["IV_" + honap.ToString() + "-C"] = honapSzamfejtesek.Sum(sz => sz.CsaladiKedvTermbenijarOsszeg + sz.CsaladiKedvPenzbenijarOsszeg + sz.CsaladiKedvNyugdijjarOsszeg) ?? 0;
                 MezoErtekek["IV_" + honap.ToString() + "-D"] = MezoErtekek["IV_" + honap.ToString() + "-B"] - MezoErtekek["IV_" + honap.ToString() + "-C"];
             }

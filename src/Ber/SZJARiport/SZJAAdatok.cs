@@ -34,16 +34,16 @@ namespace Ber
             IEnumerable<JOGVISZONY> jvkLista;
             if (megszuntJogviszonyokatIs)
             {
-                jvkLista = sz.JOGVISZONY.Where(j => j.FoglalkozasJellege != Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6 && (j.KILEPES == null || j.KILEPES >= Allando.EvElsoNapja));
+                jvkLista = sz.JOGVISZONY.Where(j => j.FoglalkozasJellege != Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztatas6 && (j.KILEPES == null || j.KILEPES >= Allando.EvElsoNapja));
             }
             else
             {
-                jvkLista = sz.JOGVISZONY.Where(j => j.FoglalkozasJellege != Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6 && (j.KILEPES == null || j.KILEPES > Allando.EvUtolsoNapja));
+                jvkLista = sz.JOGVISZONY.Where(j => j.FoglalkozasJellege != Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztatas6 && (j.KILEPES == null || j.KILEPES > Allando.EvUtolsoNapja));
             }
 
             if (sz.VALLAL.VTIPUS == Allando.VallalkozasTipusa.Egyeni2 || sz.VALLAL.VTIPUS == Allando.VallalkozasTipusa.Ostermelo3)
             {
-                jvkLista = jvkLista.Where(j => j.FoglalkozasJellege != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1);
+                jvkLista = jvkLista.Where(j => j.FoglalkozasJellege != Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1);
             }
             if (jvkLista.Count() == 0 || jvkLista.SelectMany(j => j.SZAMFEJT).Count() == 0)
             {
@@ -210,10 +210,10 @@ namespace Ber
             for (int honap = 1; honap <= 12; honap++)
             {
                 var szfjl2 = szfjl.Where(s => s.IDOSZAK == honap);
-                var wl = szfjl2.Where(s => s.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && s.FOGMOD != Allando.FoglalkoztatasModja.Nyugdijas3);
+                var wl = szfjl2.Where(s => s.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1 && s.FOGMOD != Allando.FoglalkoztatasModja.Nyugdijas3);
                 decimal nyugdijJarulekKotelesSum = wl.SelectMany(s => s.SZTBEL).Where(tb => tb.NyugdijJarKoteles).Sum(tb => (decimal?)tb.ELLATAS) ?? 0;
                 
-                var ss = szfjl2.Where(s => s.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1);
+                var ss = szfjl2.Where(s => s.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1);
                 decimal szumA = ss.Sum(s => (decimal?)s.NyugdijJarulekAlap) ?? 0;
                 decimal szumOsszesBer = wl.Sum(s => (decimal?)(s.OsszesBer + s.EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles)) ?? 0;
                 szumA += szumOsszesBer + nyugdijJarulekKotelesSum;

@@ -30,10 +30,10 @@ namespace Ber
                 = new List<string>() { Allando.FoglalkoztatasJellege.Egyeb5 };
 
         public static readonly List<string> EgyszerusitettJellegek
-                = new List<string>() { Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6 };
+                = new List<string>() { Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztatas6 };
 
-        public static readonly List<string> VallakozoJellegek
-                = new List<string>() { Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 };
+        public static readonly List<string> VallalkozoJellegek
+                = new List<string>() { Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1 };
 
         protected bool SzocHoKedv_MegvaltozottMunkakepesseg(ref decimal Kedvezmeny, decimal SzocHoAdoAlap)
         {

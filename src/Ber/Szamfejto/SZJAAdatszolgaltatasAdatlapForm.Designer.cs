@@ -404,7 +404,7 @@ namespace Ber
             this.K110HelyesbitChBox.TabIndex = 9;
             this.K110HelyesbitChBox.Text = "N";
             this.K110HelyesbitChBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.K110HelyesbitChBox.ToolTipPosition = Ber.ChooseBox.TooltipElhelyzese.Jobb;
+            this.K110HelyesbitChBox.ToolTipPosition = Ber.ChooseBox.TooltipElhelyezese.Jobb;
             this.K110HelyesbitChBox.ToolTipString = "I - igen N - nem";
             // 
             // label4
@@ -625,7 +625,7 @@ namespace Ber
             this.K91HelyesbitChBox.TabIndex = 4;
             this.K91HelyesbitChBox.Text = "N";
             this.K91HelyesbitChBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.K91HelyesbitChBox.ToolTipPosition = Ber.ChooseBox.TooltipElhelyzese.Jobb;
+            this.K91HelyesbitChBox.ToolTipPosition = Ber.ChooseBox.TooltipElhelyezese.Jobb;
             this.K91HelyesbitChBox.ToolTipString = "I - igen N - nem";
             // 
             // K71HelyesbitChBox
@@ -639,7 +639,7 @@ namespace Ber
             this.K71HelyesbitChBox.TabIndex = 2;
             this.K71HelyesbitChBox.Text = "N";
             this.K71HelyesbitChBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.K71HelyesbitChBox.ToolTipPosition = Ber.ChooseBox.TooltipElhelyzese.Jobb;
+            this.K71HelyesbitChBox.ToolTipPosition = Ber.ChooseBox.TooltipElhelyezese.Jobb;
             this.K71HelyesbitChBox.ToolTipString = "I - igen N - nem";
             // 
             // K37HelyesbitChBox
@@ -653,7 +653,7 @@ namespace Ber
             this.K37HelyesbitChBox.TabIndex = 0;
             this.K37HelyesbitChBox.Text = "N";
             this.K37HelyesbitChBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.K37HelyesbitChBox.ToolTipPosition = Ber.ChooseBox.TooltipElhelyzese.Jobb;
+            this.K37HelyesbitChBox.ToolTipPosition = Ber.ChooseBox.TooltipElhelyezese.Jobb;
             this.K37HelyesbitChBox.ToolTipString = "I - igen N - nem";
             // 
             // K37OsszegCalcBox
@@ -853,7 +853,7 @@ namespace Ber
             this.HozottAdatChBox.Size = new System.Drawing.Size(19, 23);
             this.HozottAdatChBox.TabIndex = 2;
             this.HozottAdatChBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.HozottAdatChBox.ToolTipPosition = Ber.ChooseBox.TooltipElhelyzese.Jobb;
+            this.HozottAdatChBox.ToolTipPosition = Ber.ChooseBox.TooltipElhelyezese.Jobb;
             this.HozottAdatChBox.ToolTipString = "";
             // 
             // JellegListaControl

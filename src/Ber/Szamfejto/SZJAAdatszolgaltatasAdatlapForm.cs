@@ -60,9 +60,9 @@ namespace Ber
             AdatokGridView.errorProvider = errorProviderAll;
 
             K71GridView.errorProvider = errorProviderAll;
-            K71GridView.NemKEllEllenorizniSzamraOszlop.Add(K71_KOD);
-            K71GridView.NemKEllEllenorizniSzamraOszlop.Add(K71_NEV);
-            K71GridView.NemKEllEllenorizniSzamraOszlop.Add(K71_KOVETOEN);
+            K71GridView.NemKellEllenorizniSzamraOszlop.Add(K71_KOD);
+            K71GridView.NemKellEllenorizniSzamraOszlop.Add(K71_NEV);
+            K71GridView.NemKellEllenorizniSzamraOszlop.Add(K71_KOVETOEN);
 
             K91GridView.errorProvider = errorProviderAll;
 
@@ -73,10 +73,10 @@ namespace Ber
             cell.FlatStyle = FlatStyle.Flat;
             cell.ValueMember = "Azon";
             cell.DisplayMember = "Szoveg";
-            cell.Items.Add(new q<string, string>("", ""));
+            cell.Items.Add(new AzonSzovegPar<string, string>("", ""));
             foreach (var item in new Allando.SZJAK71().ToList())
             {
-                cell.Items.Add(new q<string, string>(item.Azon, item.Azon + "-" + item.Szoveg));
+                cell.Items.Add(new AzonSzovegPar<string, string>(item.Azon, item.Azon + "-" + item.Szoveg));
             }
 
             K71_KOVETOEN.CellTemplate = cell;
@@ -102,7 +102,7 @@ namespace Ber
                 TipusListaControl.KivalasztottAzon = adat.IgazolasTipus;
                 JellegListaControl.KivalasztottAzon = adat.Jelleg;
                 HozottAdatChBox.Text = adat.VanHozottAdat ? "X" : "";
-                AdatokGrifFeltoltese();
+                AdatokGridFeltoltese();
                 RendNyilSzamaUpDown.Value = (decimal)adat.RendelkezoNyilatkozatokSzama;
 
                 K37HelyesbitChBox.Text = adat.K37Helyesbit ? "I" : "N";
@@ -250,7 +250,7 @@ namespace Ber
             return i;
         }
 
-        private void AdatokGrifFeltoltese()
+        private void AdatokGridFeltoltese()
         {
             Adatbazis.DB.Ujratolt(szemely.SZJAAdatlapAdat);
 
@@ -439,7 +439,7 @@ namespace Ber
                 Adatbazis.DB.SaveDB(true);
 
                 AdatokGridLetrehozasa();
-                AdatokGrifFeltoltese();
+                AdatokGridFeltoltese();
                 AdatokBetoltese();
             }
         }

@@ -137,7 +137,7 @@ namespace Ber
             this.BontasChBox.TabIndex = 4;
             this.BontasChBox.Tag = "";
             this.BontasChBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.BontasChBox.ToolTipPosition = ChooseBox.TooltipElhelyzese.Lent;
+            this.BontasChBox.ToolTipPosition = ChooseBox.TooltipElhelyezese.Lent;
             this.BontasChBox.ToolTipString = "X - ha a bankon belüli és kívüli tételek külön fájlba kerüljenek.";
             // 
             // BontasLabel

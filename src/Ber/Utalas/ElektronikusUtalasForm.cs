@@ -46,7 +46,7 @@ namespace Ber
                 OberbankRadioButton.Enabled = true;
                 OKButton.Enabled = true;
 
-                esedekesTextBox.Text = Segedeszkoz.KovektezoMunkanap( Globalis.AktualisSzamfejtesiDatum ).toStringSpecHu( false );
+                esedekesTextBox.Text = Segedeszkoz.KovetkezoMunkanap( Globalis.AktualisSzamfejtesiDatum ).toStringSpecHu( false );
                 RadioButton gomb = panel.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Name == Properties.Settings.Default.UtolsoHasznaltEBankGomb);
 
                 if (gomb != null) //ha még nem töltöttek utalást, vagy mindig arra rakjon, amit előzőleg használtak, akkor a Settings-ből kiszedjük a gomb nevét és beállítjuk Checked-re
@@ -132,7 +132,7 @@ namespace Ber
             }
             else if (RafiRadioButton.Checked)
             {
-                RaiffesisenExpressUtalas rUtalas = new RaiffesisenExpressUtalas( Atutalandok);
+                RaiffeisenExpressUtalas rUtalas = new RaiffeisenExpressUtalas( Atutalandok);
                 rUtalas.Elkeszit(programHelyeTextBox.Text);
             }
             else if (CommRadioButton.Checked)

@@ -12,7 +12,7 @@ namespace Ber
     /// </summary>
     class OberbankUtalas
     {
-        struct UtalsFejlec
+        struct UtalasFejlec
         {
             public string Konstans1;
             public string Globalihivatkozas;
@@ -34,7 +34,7 @@ namespace Ber
             public string Konstans9;
         }
 
-        struct UtalsSor
+        struct UtalasSor
         {
             public string Tetel_kod;
             public string Tranzakcio_kod;
@@ -89,7 +89,7 @@ namespace Ber
 
             decimal megbizasokSzama = 0;
 
-            List<UtalsSor> lstSorok = new List<UtalsSor>();
+            List<UtalasSor> lstSorok = new List<UtalasSor>();
 
             foreach (AtutalandoElem atut in Atutalandok)
             {
@@ -99,7 +99,7 @@ namespace Ber
                 ceg = ceg.Left(8);
 
 
-                UtalsSor sor;
+                UtalasSor sor;
                 sor.Tetel_kod = "02";// 1
                 sor.Tranzakcio_kod = "001";// 2
                 sor.Tranzakcio_alkod = "00";// 3
@@ -144,7 +144,7 @@ namespace Ber
             }
 
 
-            UtalsFejlec fejlec;
+            UtalasFejlec fejlec;
 
             fejlec.Konstans1 = ":01:";
             fejlec.Globalihivatkozas = "".FixHossz(6);
@@ -169,7 +169,7 @@ namespace Ber
 
         }
 
-        private bool Ment(string TeljesFileNev, UtalsFejlec fejlec, List<UtalsSor> sorok)
+        private bool Ment(string TeljesFileNev, UtalasFejlec fejlec, List<UtalasSor> sorok)
         {
             try
             {
@@ -200,7 +200,7 @@ namespace Ber
                     wr.Write(fejlec.Megbizas_tipusa);
                     wr.Write(fejlec.Konstans9);
 
-                    foreach (UtalsSor sor in sorok)
+                    foreach (UtalasSor sor in sorok)
                     {
                         wr.Write(sor.Tetel_kod);
                         wr.Write(sor.Tranzakcio_kod);

@@ -10,7 +10,7 @@ namespace Ber
     /// <summary>
     /// Raiffeisen Express csoportos átutalás: "1" fejléc, "2" tételek, "9" zárórekord, 250 karakteres rögzített rekordok
     /// </summary>
-    class RaiffesisenExpressUtalas : ElektronikusUtalas
+    class RaiffeisenExpressUtalas : ElektronikusUtalas
     {
         struct RFejlec
         {
@@ -41,7 +41,7 @@ namespace Ber
             public string Osszesen;         // 15
         }
 
-        public RaiffesisenExpressUtalas(List<AtutalandoElem> atutalandok) : base(atutalandok) { }
+        public RaiffeisenExpressUtalas(List<AtutalandoElem> atutalandok) : base(atutalandok) { }
 
         public bool Elkeszit(string utvonal)
         {
