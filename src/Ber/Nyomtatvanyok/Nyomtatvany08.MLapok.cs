@@ -25,11 +25,11 @@ namespace Ber
                 TobbMunkaidoHonapbanVagyNullasFelmIdo = munkaidok.Count > 1; 
                 foreach (var munkaido in munkaidok)
                 {
-                    Boolean otodikTodikAdat = false;
+                    Boolean utolsoAdat = false;
                     if (szamlalo == munkaidok.Count() - 1 || szamlalo == 1)
-                        otodikTodikAdat = true;
+                        utolsoAdat = true;
 
-                    Lap08M_10_Ismetlodo(sz, szem, ceges, jogviszonySzama, munkaido.Kezdet, munkaido.Veg, sz.TeljesReszMunkValtasJarulekAranyElsoIdoszak, otodikTodikAdat);
+                    Lap08M_10_Ismetlodo(sz, szem, ceges, jogviszonySzama, munkaido.Kezdet, munkaido.Veg, sz.TeljesReszMunkValtasJarulekAranyElsoIdoszak, utolsoAdat);
                     jogviszonySzama++;
                     szamlalo++;
                     if (szamlalo == 2)
@@ -133,10 +133,10 @@ namespace Ber
             TobbMunkaidoHonapbanVagyNullasFelmIdo = munkaidok.Count > 1; 
             foreach (var munkaido in munkaidok)
             {
-                Boolean otodikTodikAdat = false;
+                Boolean utolsoAdat = false;
                 if (szamlalo == munkaidok.Count() - 1 || szamlalo == 1)
-                    otodikTodikAdat = true;
-                Lap08M_12_Ismetlodo(sz, szem, jogviszonySzama, munkaido.Kezdet, munkaido.Veg, sz.TeljesReszMunkValtasJarulekAranyElsoIdoszak, otodikTodikAdat);
+                    utolsoAdat = true;
+                Lap08M_12_Ismetlodo(sz, szem, jogviszonySzama, munkaido.Kezdet, munkaido.Veg, sz.TeljesReszMunkValtasJarulekAranyElsoIdoszak, utolsoAdat);
                 jogviszonySzama++;
                 szamlalo++;
                 if (szamlalo == 2)
@@ -271,12 +271,12 @@ namespace Ber
             if (sz.FOGJEL != Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztatas6)
                 return;
             int lap = egyszerusitettJogviszonySzam / 16 + 1;
-            int allat = egyszerusitettJogviszonySzam % 16;
-            string szuff = "_" + allat.ToString("D2");
+            int sorszam = egyszerusitettJogviszonySzam % 16;
+            string szuff = "_" + sorszam.ToString("D2");
 
             //uj jogviszony eseten jogviszony_sorszam szamlalo 1tol (elso jogviszony nem 0)
             szem.JogviszonySorszam = lap;
-            if (allat == 0)
+            if (sorszam == 0)
             {
                 MLapFejlec("13", sz, szem);
                 szem["nyugdijkod13"].Value = sz.AlkMinNyugdijKod ?? "0";
@@ -321,11 +321,11 @@ namespace Ber
             szem["csaladi_knev_" + lapSzam].Value = aktualisSzemely.UTONEV;
         }
 
-        private void ALapFejlec(string lapSzam, NyomtatvanyElemDictionary ceges, bool NEvIsKell = false)
+        private void ALapFejlec(string lapSzam, NyomtatvanyElemDictionary ceges, bool NevIsKell = false)
         {
             ceges["adoszam_" + lapSzam].Value = vallalat.ADOSZAM;
             ceges["adoazonosito_jel_" + lapSzam].Value = Segedeszkoz.EgyeniCegAdoazonosito(vallalat);
-            if (NEvIsKell == true)
+            if (NevIsKell == true)
                 ceges["nev_" + lapSzam].Value = vallalat.VNEV;
         }
     }

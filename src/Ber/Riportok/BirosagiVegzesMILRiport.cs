@@ -35,10 +35,10 @@ namespace Ber
             public string Szoveg { get; set; }
         }
 
-        public BirosagiVegzesMILRiport(int jogAzon,List<Hatarozat> hataroztok,bool MILlap,int hatarozatDarabszam)
+        public BirosagiVegzesMILRiport(int jogAzon,List<Hatarozat> hatarozatok,bool MILlap,int hatarozatDarabszam)
         {
             JogAzon = jogAzon;
-            Hatarozatok = hataroztok;
+            Hatarozatok = hatarozatok;
             HatarozatDarabszam = hatarozatDarabszam;
 
             if (MILlap)
@@ -62,15 +62,15 @@ namespace Ber
 
             var jogviszony = DB.Jogviszonyok().FirstOrDefault(j => j.JOGAZON == JogAzon);
 
-            String TartozasOszzesen ="";
+            String TartozasOsszesen ="";
 
             if (Hatarozatok.Count == 0)
             {
-                TartozasOszzesen = "A foglalkoztatott béréből jogerős határozat vagy jogszabály alapján levonandó tartozás nincs.";
+                TartozasOsszesen = "A foglalkoztatott béréből jogerős határozat vagy jogszabály alapján levonandó tartozás nincs.";
             }
             else
             {
-                TartozasOszzesen = "A foglalkoztatott bérét terhelő tartozások: " + HatarozatDarabszam.toStringOsszeg() + " db";
+                TartozasOsszesen = "A foglalkoztatott bérét terhelő tartozások: " + HatarozatDarabszam.toStringOsszeg() + " db";
             }
 
             String SzabiNapok = jogviszony == null ? "" : jogviszony.SZAMFEJT.Where(sz => sz.AKTUALIS && !sz.HOKOZI).SelectMany(s=>s.SZTAVOL).Where(ek => ek.TAVOKAZ == 16).Sum(ek=>ek.NapokSzama).toStringHu();
@@ -93,7 +93,7 @@ namespace Ber
                     SzuletesiDatum = jogviszony.SZEMELY.SZULIDO.toStringSpecHu(true),
                     JoviszonyIdotartam = jogviszony.BELEPES.toStringSpecHu(false) + "-tól  " + jogviszony.KILEPES.toStringSpecHu(false) + "-ig",
                     BetegszabNap = SzabiNapok,
-                    TartozasokSzoveg = TartozasOszzesen,
+                    TartozasokSzoveg = TartozasOsszesen,
                     Varos_Datum = jogviszony.SZEMELY.VALLAL.HELYSEG + ", " + Globalis.AktualisSzamfejtesiDatum.toStringSpecHu(true)
                 };
                 dataSource.Add(A);

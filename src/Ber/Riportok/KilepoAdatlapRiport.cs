@@ -368,7 +368,7 @@ namespace Ber
         {
             var csoportositottNemRendszeres = szamfejtesek.SelectMany(sz => sz.SZNEMREND).GroupBy(g => new { Sor = g.AdatlapSor }, (key, group) => new { AdatlapSor = key.Sor, Osszeg = group.Sum(g => g.KeziOsszeg ?? g.OSSZEG) ?? 0 }).Where(g => g.AdatlapSor != "" && g.AdatlapSor != null).ToList();
             var szamfejtesekAnyak4Gyerek = szamfejtesek.Where(sz => sz.Anya4GyermekSZJAKedvOsszeg > 0 || sz.Anya4GyermekSZJAKedvAtalanyOsszeg > 0);
-            var szEv = szamfejtesekAnyak4Gyerek.SelectMany(sz => sz.SZNEMREND);
+            var szNr = szamfejtesekAnyak4Gyerek.SelectMany(sz => sz.SZNEMREND);
             foreach (var ertek in csoportositottNemRendszeres)
             {
                 int sorszam = 0;
@@ -403,7 +403,7 @@ namespace Ber
                 if (sorszam == 1 || sorszam == 2 || sorszam == 3 || sorszam == 4 || sorszam == 5 || sorszam == 6 || sorszam == 702 || sorszam == 703 || sorszam == 704 || sorszam == 705 || sorszam == 16 || sorszam == 17)
                 {
                     decimal egyediAnyakNemrendszeresErtek =
-                     szEv.Where(sze => sze.AdatlapSor == ertek.AdatlapSor && sze.Anyak4GyermekNEMErvenyesitheto == false).Sum(sze => sze.KeziOsszeg ?? sze.OSSZEG) ?? 0;
+                     szNr.Where(sze => sze.AdatlapSor == ertek.AdatlapSor && sze.Anyak4GyermekNEMErvenyesitheto == false).Sum(sze => sze.KeziOsszeg ?? sze.OSSZEG) ?? 0;
 
                     MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += egyediAnyakNemrendszeresErtek;
                 }                
@@ -489,10 +489,10 @@ namespace Ber
                 if (sorszam == 1 || sorszam == 2 || sorszam == 3 || sorszam == 4 || sorszam == 5 || sorszam == 6 || sorszam == 702 || sorszam == 703 || sorszam == 704 || sorszam == 705 || sorszam == 16 || sorszam == 17)
                 {
                     //sajátjogú nyugdíjas anyák 4 gyerek utáni
-                    decimal egyediAnyakETTESznevelesErtek = szEj.Where(sze => sze.AdatlapSor == ertek.AdatlapSor && sze.Anyak4GyermekNEMErvenyesitheto==false).Sum(sze => sze.KeziAdoAlap ?? sze.AdoAlap) ?? 0;
+                    decimal egyediAnyakEgyebJuttatasErtek = szEj.Where(sze => sze.AdatlapSor == ertek.AdatlapSor && sze.Anyak4GyermekNEMErvenyesitheto==false).Sum(sze => sze.KeziAdoAlap ?? sze.AdoAlap) ?? 0;
 
                     
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += egyediAnyakETTESznevelesErtek;                    
+                    MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += egyediAnyakEgyebJuttatasErtek;                    
                 }
             }
         }

@@ -20,7 +20,7 @@ namespace Ber
             szemely = sz;
 
             //tárolási helyek létrehozása
-            SzemelySZJAAdat sajeleadat = sz.SzemelySZJAAdat.FirstOrDefault();
+            SzemelySZJAAdat szemelySZJAAdat = sz.SzemelySZJAAdat.FirstOrDefault();
 
             if (sz.SzemelySZJAAdat.Count != 0 && !nincsUjSzemelySZJAAdat)
             {
@@ -28,9 +28,9 @@ namespace Ber
                 {
                     Adatbazis.DB.DbForintBer.DeleteObject(s);
                 }
-                sajeleadat = null;
+                szemelySZJAAdat = null;
             }
-            if (sajeleadat == null) sajeleadat = new SzemelySZJAAdat();
+            if (szemelySZJAAdat == null) szemelySZJAAdat = new SzemelySZJAAdat();
             IEnumerable<JOGVISZONY> jvkLista;
             if (megszuntJogviszonyokatIs)
             {
@@ -59,28 +59,28 @@ namespace Ber
             //igazolás típusa
             if (jvkLista.FirstOrDefault(j => j.FoglalkozasJellege != Allando.FoglalkoztatasJellege.Egyeb5) != null)
             {
-                sajeleadat.IgazolasTipus = Allando.SZJAIgazolasTipus.Munkaltatoi_M;
+                szemelySZJAAdat.IgazolasTipus = Allando.SZJAIgazolasTipus.Munkaltatoi_M;
             }
             else
             {
-                sajeleadat.IgazolasTipus = Allando.SZJAIgazolasTipus.Kifizetoi_K;
+                szemelySZJAAdat.IgazolasTipus = Allando.SZJAIgazolasTipus.Kifizetoi_K;
             }
 
             //ha nincs érvényes foglalkozási viszony akkor a szöveges E-t adunk
             if (jvkLista.FirstOrDefault(j => (j.KILEPES == null || j.KILEPES > Allando.EvUtolsoNapja)) == null)
             {
-                sajeleadat.IgazolasTipus = Allando.SZJAIgazolasTipus.Egyeb_E;
+                szemelySZJAAdat.IgazolasTipus = Allando.SZJAIgazolasTipus.Egyeb_E;
             }
 
-            sajeleadat.MunkaltatoNemVallaja = false;
-            sajeleadat.Jelleg = Allando.SZJASzolgaltatasJelleg.Eredeti_E;
+            szemelySZJAAdat.MunkaltatoNemVallaja = false;
+            szemelySZJAAdat.Jelleg = Allando.SZJASzolgaltatasJelleg.Eredeti_E;
             if (jvkLista.Any(j => j.KilepoAdatlapAdat.Count > 0))
             {
-                sajeleadat.VanHozottAdat = true;
+                szemelySZJAAdat.VanHozottAdat = true;
             }
             else
             {
-                sajeleadat.VanHozottAdat = false;
+                szemelySZJAAdat.VanHozottAdat = false;
             }
 
             foreach (SZJAAdatlapAdat szm in sz.SZJAAdatlapAdat.ToList())
@@ -196,7 +196,7 @@ namespace Ber
 
             KilepobolMasol("57-B");
 
-            decimal szumCOgosszeg = 0;
+            decimal szumCSum = 0;
             decimal szumASum = 0;
             decimal szumBSum = 0;
             decimal szumDSum = 0;
@@ -210,12 +210,12 @@ namespace Ber
             for (int honap = 1; honap <= 12; honap++)
             {
                 var szfjl2 = szfjl.Where(s => s.IDOSZAK == honap);
-                var wl = szfjl2.Where(s => s.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1 && s.FOGMOD != Allando.FoglalkoztatasModja.Nyugdijas3);
-                decimal nyugdijJarulekKotelesSum = wl.SelectMany(s => s.SZTBEL).Where(tb => tb.NyugdijJarKoteles).Sum(tb => (decimal?)tb.ELLATAS) ?? 0;
+                var nemNyugdijasVallalkozok = szfjl2.Where(s => s.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1 && s.FOGMOD != Allando.FoglalkoztatasModja.Nyugdijas3);
+                decimal nyugdijJarulekKotelesSum = nemNyugdijasVallalkozok.SelectMany(s => s.SZTBEL).Where(tb => tb.NyugdijJarKoteles).Sum(tb => (decimal?)tb.ELLATAS) ?? 0;
                 
-                var ss = szfjl2.Where(s => s.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1);
-                decimal szumA = ss.Sum(s => (decimal?)s.NyugdijJarulekAlap) ?? 0;
-                decimal szumOsszesBer = wl.Sum(s => (decimal?)(s.OsszesBer + s.EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles)) ?? 0;
+                var nemVallalkozok = szfjl2.Where(s => s.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1);
+                decimal szumA = nemVallalkozok.Sum(s => (decimal?)s.NyugdijJarulekAlap) ?? 0;
+                decimal szumOsszesBer = nemNyugdijasVallalkozok.Sum(s => (decimal?)(s.OsszesBer + s.EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles)) ?? 0;
                 szumA += szumOsszesBer + nyugdijJarulekKotelesSum;
 
                 var az = kilepoAdatlapAdatLista.FirstOrDefault(h => h.Cimke == "IV_" + honap.ToString() + "-A");
@@ -227,7 +227,7 @@ namespace Ber
                 AdatlapMezoHozzaad("IV_" + honap.ToString() + "-A", szumA);
                 szumASum += szumA;
 
-                decimal szumBosszeg = ss.Sum(s => (decimal?)(s.NyugdijjJarulekOsszeg + s.TermEgeszsegBiztJarulekOsszeg + s.PenzbeliEgeszsegBiztJarulekOsszeg + s.CsaladiKedvTermbenijarOsszeg + s.CsaladiKedvPenzbenijarOsszeg + s.CsaladiKedvNyugdijjarOsszeg)) ?? 0;
+                decimal szumBosszeg = nemVallalkozok.Sum(s => (decimal?)(s.NyugdijjJarulekOsszeg + s.TermEgeszsegBiztJarulekOsszeg + s.PenzbeliEgeszsegBiztJarulekOsszeg + s.CsaladiKedvTermbenijarOsszeg + s.CsaladiKedvPenzbenijarOsszeg + s.CsaladiKedvNyugdijjarOsszeg)) ?? 0;
                 szumBosszeg += szumOsszesBer * 0.17m + nyugdijJarulekKotelesSum * 0.1m;
 
                 decimal azOsszeg = szumBosszeg;
@@ -239,16 +239,16 @@ namespace Ber
                 AdatlapMezoHozzaad("IV_" + honap.ToString() + "-B", szumBosszeg);
                 szumBSum += szumBosszeg;
                                 
-                decimal azdOSszeg = szfjl2.Sum(s => (decimal?)(s.CsaladiKedvTermbenijarOsszeg + s.CsaladiKedvPenzbenijarOsszeg + s.CsaladiKedvNyugdijjarOsszeg)) ?? 0;
-                azOsszeg -= azdOSszeg;
+                decimal szumCosszeg = szfjl2.Sum(s => (decimal?)(s.CsaladiKedvTermbenijarOsszeg + s.CsaladiKedvPenzbenijarOsszeg + s.CsaladiKedvNyugdijjarOsszeg)) ?? 0;
+                azOsszeg -= szumCosszeg;
                                 
                 var azC = kilepoAdatlapAdatLista.FirstOrDefault(h => h.Cimke == "IV_" + honap.ToString() + "-C");
                 if (azC != null)
                 {
-                    azdOSszeg += azC.Osszeg ?? 0;
+                    szumCosszeg += azC.Osszeg ?? 0;
                 }
-                AdatlapMezoHozzaad("IV_" + honap.ToString() + "-C", azdOSszeg);
-                szumCOgosszeg += azdOSszeg;
+                AdatlapMezoHozzaad("IV_" + honap.ToString() + "-C", szumCosszeg);
+                szumCSum += szumCosszeg;
                                 
                 var azD = kilepoAdatlapAdatLista.FirstOrDefault(h => h.Cimke == "IV_" + honap.ToString() + "-D");
                 if (azD != null)
@@ -261,13 +261,13 @@ namespace Ber
 
             AdatlapMezoHozzaad("IV_13-A", szumASum);
             AdatlapMezoHozzaad("IV_13-B", szumBSum);
-            AdatlapMezoHozzaad("IV_13-C", szumCOgosszeg);
+            AdatlapMezoHozzaad("IV_13-C", szumCSum);
             AdatlapMezoHozzaad("IV_13-D", szumDSum);
 
-            sajeleadat.K91Jogviszony = Allando.SZJAK91Jogviszony.SZJAK91_Szemelyes_1;
-            if (sajeleadat.EntityState == EntityState.Detached)
+            szemelySZJAAdat.K91Jogviszony = Allando.SZJAK91Jogviszony.SZJAK91_Szemelyes_1;
+            if (szemelySZJAAdat.EntityState == EntityState.Detached)
             {
-                sz.SzemelySZJAAdat.Add(sajeleadat);
+                sz.SzemelySZJAAdat.Add(szemelySZJAAdat);
             }
         }
         
