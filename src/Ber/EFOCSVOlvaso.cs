@@ -57,7 +57,7 @@ namespace Ber
 
             List<string> ujak = new List<string>();
 
-            foreach (System.Array row in file)
+            foreach (var row in file)
             {
                 if (!header)
                 {
@@ -151,17 +151,17 @@ namespace Ber
             return sz;
         }
 
-        private EFOSor OlvasEFOSor(Array sor)
+        private EFOSor OlvasEFOSor(string[] sor)
         {
             EFOSor ef = new EFOSor();
 
             try
             {
-                ef.CegAdoszam = sor.GetValue(0).ToString().Trim();
+                ef.CegAdoszam = sor[0].Trim();
                 if (ef.CegAdoszam != Adatbazis.DB.vallalat.ADOSZAM)
                     ef.FeldolgozasiEredmeny += "A megadott adószám nem ehhez a vállalathoz tartozik. ";
 
-                Segedeszkoz.NevBontas(sor.GetValue(1).ToString(), ref ef.Titulus, ref ef.CsaladiNev, ref ef.UtonevNevek);
+                Segedeszkoz.NevBontas(sor[1], ref ef.Titulus, ref ef.CsaladiNev, ref ef.UtonevNevek);
 
                 ef.CsaladiNev =MinuszjelTorol(ef.CsaladiNev.Left(30));
                 if(ef.CsaladiNev.NullOrEmpty())
@@ -173,29 +173,29 @@ namespace Ber
 
                 string szuletesiTitulus = "";
 
-                Segedeszkoz.NevBontas(sor.GetValue(2).ToString(), ref szuletesiTitulus, ref ef.SzuletesiCsaladiNev, ref ef.SzuletesiUtonevNevek);
+                Segedeszkoz.NevBontas(sor[2], ref szuletesiTitulus, ref ef.SzuletesiCsaladiNev, ref ef.SzuletesiUtonevNevek);
 
                 ef.SzuletesiCsaladiNev = MinuszjelTorol(ef.SzuletesiCsaladiNev.Left(30));
                 ef.SzuletesiUtonevNevek = MinuszjelTorol(ef.SzuletesiUtonevNevek.Left(30));
 
-                if (sor.GetValue(3).ToString().Trim() != "2")
+                if (sor[3].Trim() != "2")
                     ef.Nem = true; // 2-es a Nő
 
-                ef.Adoazonosito = sor.GetValue(4).ToString().Trim();
+                ef.Adoazonosito = sor[4].Trim();
                 if (!Segedeszkoz.AdoAzonositoEllenorzes(ef.Adoazonosito, ref ef.SzuletesiIdo))
                 {
                     ef.FeldolgozasiEredmeny += "Hibás adóazonosító. ";
                     ef.Adoazonosito = "";
                 }
 
-                ef.TAJ = sor.GetValue(5).ToString().Trim().Replace("=", "").Replace("\"", "");
+                ef.TAJ = sor[5].Trim().Replace("=", "").Replace("\"", "");
                 if (!Segedeszkoz.TajSzamEllenorzes(ef.TAJ, true))
                 {
                     ef.FeldolgozasiEredmeny += "Hibás TAJ-szám. ";
                     ef.TAJ = "";
                 }
 
-                ef.Allampolgarsag = sor.GetValue(6).ToString().Trim();
+                ef.Allampolgarsag = sor[6].Trim();
                 if (ef.Allampolgarsag.ToLower() == "magyar")
                     ef.Allampolgarsag = "348"; // Magyarország
                 else
@@ -208,18 +208,15 @@ namespace Ber
                         ef.Allampolgarsag = "";
                 }
 
-                Segedeszkoz.NevBontas(sor.GetValue(7).ToString(), ref szuletesiTitulus, ref ef.AnyjaCsaladiNev, ref ef.AnyjaUtonevNevek);
+                Segedeszkoz.NevBontas(sor[7], ref szuletesiTitulus, ref ef.AnyjaCsaladiNev, ref ef.AnyjaUtonevNevek);
                 ef.AnyjaCsaladiNev = MinuszjelTorol(ef.AnyjaCsaladiNev.Left(30));
                 ef.AnyjaUtonevNevek = MinuszjelTorol(ef.AnyjaUtonevNevek.Left(30));
 
-                ef.SzuletesiHely = MinuszjelTorol(sor.GetValue(8).ToString().Trim().Left(30));
+                ef.SzuletesiHely = MinuszjelTorol(sor[8].Trim().Left(30));
 
-                DateTime? szid;
-                szid = Segedeszkoz.DatumStringbol(sor.GetValue(9).ToString().Trim());
+                ef.SzuletesiIdo = Segedeszkoz.DatumStringbol(sor[9].Trim()) ?? ef.SzuletesiIdo;
 
-                ef.SzuletesiIdo = szid ?? ef.SzuletesiIdo;
-
-                ef.FoglalkoztatasModja = sor.GetValue(10).ToString().Trim().Replace("=", "").Replace("\"", "");
+                ef.FoglalkoztatasModja = sor[10].Trim().Replace("=", "").Replace("\"", "");
                 if (ef.FoglalkoztatasModja=="03")
                     ef.FoglalkoztatasModja = Allando.FoglalkoztatasModja.MezogazdIdeny7;
                 else if (ef.FoglalkoztatasModja=="05")
@@ -231,7 +228,7 @@ namespace Ber
                 else
                     ef.FeldolgozasiEredmeny += "Hibás foglalkoztatás jele mező. ";
 
-                string datumStr = Globalis.szamfejtesiEv + " " + sor.GetValue(11).ToString().Trim().Replace(".", "");
+                string datumStr = Globalis.szamfejtesiEv + " " + sor[11].Trim().Replace(".", "");
 
                 if (
                     !DateTime.TryParseExact(datumStr, "yyyy MMMM d", new System.Globalization.CultureInfo("hu-HU"),
@@ -242,7 +239,7 @@ namespace Ber
                     )
                     ef.FeldolgozasiEredmeny += "Hibás vagy hiányzó kezdő dátum. ";
 
-                datumStr = Globalis.szamfejtesiEv + " " + sor.GetValue(12).ToString().Trim().Replace(".", "");
+                datumStr = Globalis.szamfejtesiEv + " " + sor[12].Trim().Replace(".", "");
 
                 if (
                     !DateTime.TryParseExact(datumStr, "yyyy MMMM d", new System.Globalization.CultureInfo("hu-HU"),
@@ -253,8 +250,8 @@ namespace Ber
                     )
                     ef.FeldolgozasiEredmeny += "Hibás vagy hiányzó vég dátum. ";
 
-                ef.NapokSzama = Segedeszkoz.toInt(sor.GetValue(13).ToString().Trim());
-                ef.KifizetettBer = Segedeszkoz.toDecimal(sor.GetValue(14).ToString().Trim());
+                ef.NapokSzama = Segedeszkoz.toInt(sor[13].Trim());
+                ef.KifizetettBer = Segedeszkoz.toDecimal(sor[14].Trim());
             }
             catch{
                 ef.FeldolgozasiEredmeny += "Nem feldolgozható vagy hiányzó adatmezők. ";

@@ -71,8 +71,8 @@ namespace Ber
             new
                 {
                     Key = EGYEBJUT,
-                    Osszeg = sz.Sum(szej=>szej.KeziOsszeg==null?szej.OSSZEG:(decimal)szej.KeziOsszeg),
-                    Adoalap = sz.Sum(szej => szej.KeziAdoAlap==null?szej.AdoAlap:(decimal)szej.KeziAdoAlap),
+                    Osszeg = sz.Sum(szej=>szej.KeziOsszeg ?? szej.OSSZEG),
+                    Adoalap = sz.Sum(szej => szej.KeziAdoAlap ?? szej.AdoAlap),
                 }).OrderBy(s => s.Key.EGYEBNEV))
             {
                 l.Add(new EgyebReszletek { Megnvezes = x.Key.EGYEBNEV, Ertek = x.Osszeg ?? 0 });
@@ -157,7 +157,7 @@ namespace Ber
 
             l.Add(new EgyebReszletek { });
             l.Add(new EgyebReszletek { Megnvezes = "Osztalék kifizetés éve szerint" });
-            var sz_OsztalekKifizetesEveSzerint = szamfejt.SelectMany(o => o.SZEJUT).Where(s => s.OsztalekTipus).Sum(s => s.KeziOsszeg == null ? s.OSSZEG : (decimal)s.KeziOsszeg);
+            var sz_OsztalekKifizetesEveSzerint = szamfejt.SelectMany(o => o.SZEJUT).Where(s => s.OsztalekTipus).Sum(s => s.KeziOsszeg ?? s.OSSZEG);
 
             l.Add(new EgyebReszletek { Megnvezes = Globalis.szamfejtesiEv + ". évre", Ertek = sz_OsztalekKifizetesEveSzerint ?? 0 });
 

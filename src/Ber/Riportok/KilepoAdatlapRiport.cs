@@ -71,8 +71,7 @@ namespace Ber
 
             var  jogviszonyokOsszes = Adatbazis.DB.DbForintBer.JOGVISZONY.Where(j => JogviszonyAzonositok.Contains(j.JOGAZON)).ToList();
             var szamfejtesek = jogviszonyokOsszes.SelectMany(j => j.SZAMFEJT).Where(sz => sz.AKTUALIS && sz.HOKOZI == false).ToList();
-            JOGVISZONY jv = null;
-            jv = jogviszonyokOsszes.FirstOrDefault(j => Szamfejtes.AlkalmazottJellegek.Contains(j.FoglalkozasJellege));
+            JOGVISZONY jv = jogviszonyokOsszes.FirstOrDefault(j => Szamfejtes.AlkalmazottJellegek.Contains(j.FoglalkozasJellege));
 
             if (jv == null)
             {
@@ -377,7 +376,7 @@ namespace Ber
                 //bevallási sor = nem rendszeres cimkével
                 if (sorszam == 2 || sorszam == 3 || sorszam == 6 || sorszam == 7 || sorszam == 14 || sorszam == 16 || sorszam == 17 || sorszam == 55 || sorszam == 56 || sorszam == 165 || sorszam == 167 || sorszam == 168 || sorszam == 173 || sorszam == 175)
                 {
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-B"] += ertek.Osszeg;
+                    MezoErtekek[ertek.AdatlapSor + "-B"] += ertek.Osszeg;
                    
 
                     switch (sorszam)
@@ -387,7 +386,7 @@ namespace Ber
                         case 168://(c)
                         case 173://r
                         case 175://n
-                            MezoErtekek[ertek.AdatlapSor.ToString() + "-C"] += ertek.Osszeg;
+                            MezoErtekek[ertek.AdatlapSor + "-C"] += ertek.Osszeg;
                             break;
                     }
                 }
@@ -396,7 +395,7 @@ namespace Ber
                 //adóalap
                 if (sorszam == 1 || sorszam == 2 || sorszam == 3 || sorszam == 4 || sorszam == 5 || sorszam == 6 || sorszam == 7 || sorszam == 14 || sorszam == 16 || sorszam == 17)
                 {
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += ertek.Osszeg;
+                    MezoErtekek[ertek.AdatlapSor + "-D"] += ertek.Osszeg;
                    
                 }
 
@@ -405,7 +404,7 @@ namespace Ber
                     decimal egyediAnyakNemrendszeresErtek =
                      szNr.Where(sze => sze.AdatlapSor == ertek.AdatlapSor && sze.Anyak4GyermekNEMErvenyesitheto == false).Sum(sze => sze.KeziOsszeg ?? sze.OSSZEG) ?? 0;
 
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += egyediAnyakNemrendszeresErtek;
+                    MezoErtekek[ertek.AdatlapSor + "-E"] += egyediAnyakNemrendszeresErtek;
                 }                
             }
         }
@@ -425,16 +424,16 @@ namespace Ber
                 //bevallási sor = nem rendszeres cimkével
                 if (sorszam == 2 || sorszam == 3 || sorszam == 6 || sorszam == 7 || sorszam == 14 || sorszam == 16 || sorszam == 17)
                 {
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-B"] += ertek.Osszeg;
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += ertek.Adoalap;
+                    MezoErtekek[ertek.AdatlapSor + "-B"] += ertek.Osszeg;
+                    MezoErtekek[ertek.AdatlapSor + "-D"] += ertek.Adoalap;
                 }
 
             
 
                 if (sorszam == 701 || sorszam == 702 || sorszam == 703 || sorszam == 704 || sorszam == 705)
                 {
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-B"] += ertek.Osszeg;
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += ertek.Adoalap;
+                    MezoErtekek[ertek.AdatlapSor + "-B"] += ertek.Osszeg;
+                    MezoErtekek[ertek.AdatlapSor + "-D"] += ertek.Adoalap;
                     MezoErtekek["7-B"] += ertek.Osszeg;
                     MezoErtekek["7-D"] += ertek.Adoalap;
                 }
@@ -444,13 +443,13 @@ namespace Ber
                     case 1:
                     case 4:
                     case 5:
-                        MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += ertek.Adoalap;
+                        MezoErtekek[ertek.AdatlapSor + "-D"] += ertek.Adoalap;
                         break;
                 }
 
                 if (sorszam == 55 || sorszam == 57)
                 {
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-B"] += ertek.Osszeg;
+                    MezoErtekek[ertek.AdatlapSor + "-B"] += ertek.Osszeg;
                 }
 
 
@@ -460,20 +459,20 @@ namespace Ber
                     case 168://(c)
                     case 173://r
                     case 175://n
-                        MezoErtekek[ertek.AdatlapSor.ToString() + "-B"] += ertek.Osszeg;
-                        MezoErtekek[ertek.AdatlapSor.ToString() + "-C"] += ertek.Adoalap;
-                        MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ + ertek.Szamfejtes.SZJALenemvonhatoOsszeg : 0;
-                        MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ : 0;                        
+                        MezoErtekek[ertek.AdatlapSor + "-B"] += ertek.Osszeg;
+                        MezoErtekek[ertek.AdatlapSor + "-C"] += ertek.Adoalap;
+                        MezoErtekek[ertek.AdatlapSor + "-D"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ + ertek.Szamfejtes.SZJALenemvonhatoOsszeg : 0;
+                        MezoErtekek[ertek.AdatlapSor + "-E"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ : 0;                        
                         break;
                 }
 
                 
                 if (sorszam == 167)//(b)
                 {
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-B"] += ertek.Osszeg;
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-C"] += ertek.Adoalap;
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ + ertek.Szamfejtes.SZJALenemvonhatoOsszeg : 0;
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ - (ertek.Szamfejtes.SZJALenemvonhatoKod.NullOrEmpty() ? ertek.Szamfejtes.EgyebOsztalekElolegAdoja : 0) : 0;                    
+                    MezoErtekek[ertek.AdatlapSor + "-B"] += ertek.Osszeg;
+                    MezoErtekek[ertek.AdatlapSor + "-C"] += ertek.Adoalap;
+                    MezoErtekek[ertek.AdatlapSor + "-D"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ + ertek.Szamfejtes.SZJALenemvonhatoOsszeg : 0;
+                    MezoErtekek[ertek.AdatlapSor + "-E"] += szamfejtesElsoJogcime ? ertek.Szamfejtes.NemOsszevonandoSZJA_ - (ertek.Szamfejtes.SZJALenemvonhatoKod.NullOrEmpty() ? ertek.Szamfejtes.EgyebOsztalekElolegAdoja : 0) : 0;                    
                 }
 
                 if (sorszam == 175)//n
@@ -492,7 +491,7 @@ namespace Ber
                     decimal egyediAnyakEgyebJuttatasErtek = szEj.Where(sze => sze.AdatlapSor == ertek.AdatlapSor && sze.Anyak4GyermekNEMErvenyesitheto==false).Sum(sze => sze.KeziAdoAlap ?? sze.AdoAlap) ?? 0;
 
                     
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-E"] += egyediAnyakEgyebJuttatasErtek;                    
+                    MezoErtekek[ertek.AdatlapSor + "-E"] += egyediAnyakEgyebJuttatasErtek;                    
                 }
             }
         }
@@ -508,7 +507,7 @@ namespace Ber
                 //bevallási sor = nem rendszeres cimkével
                 if (sorszam == 2 || sorszam == 3 || sorszam == 6 || sorszam == 7 || sorszam == 14 || sorszam == 16 || sorszam == 17 || sorszam == 55 || sorszam == 56 || sorszam == 165 || sorszam == 167 || sorszam == 168 || sorszam == 173 || sorszam == 175)
                 {
-                    MezoErtekek[ertek.AdatlapSor.ToString() + "-B"] += ertek.Osszeg;
+                    MezoErtekek[ertek.AdatlapSor + "-B"] += ertek.Osszeg;
 
                     switch (sorszam)
                     {
@@ -517,7 +516,7 @@ namespace Ber
                         case 168://(c)
                         case 173://r
                         case 175://n
-                            MezoErtekek[ertek.AdatlapSor.ToString() + "-C"] += ertek.Osszeg;
+                            MezoErtekek[ertek.AdatlapSor + "-C"] += ertek.Osszeg;
                             break;
 
                     }
@@ -528,7 +527,7 @@ namespace Ber
                     case 1://adóalap1
                     case 4://adóalap4
                     case 5://adóalap5
-                        MezoErtekek[ertek.AdatlapSor.ToString() + "-D"] += ertek.Osszeg;
+                        MezoErtekek[ertek.AdatlapSor + "-D"] += ertek.Osszeg;
                         break;
 
                 }

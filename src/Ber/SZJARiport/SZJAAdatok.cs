@@ -211,10 +211,10 @@ namespace Ber
             {
                 var szfjl2 = szfjl.Where(s => s.IDOSZAK == honap);
                 var nemNyugdijasVallalkozok = szfjl2.Where(s => s.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1 && s.FOGMOD != Allando.FoglalkoztatasModja.Nyugdijas3);
-                decimal nyugdijJarulekKotelesSum = nemNyugdijasVallalkozok.SelectMany(s => s.SZTBEL).Where(tb => tb.NyugdijJarKoteles).Sum(tb => (decimal?)tb.ELLATAS) ?? 0;
+                decimal nyugdijJarulekKotelesSum = nemNyugdijasVallalkozok.SelectMany(s => s.SZTBEL).Where(tb => tb.NyugdijJarKoteles).Sum(tb => tb.ELLATAS) ?? 0;
                 
                 var nemVallalkozok = szfjl2.Where(s => s.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallalkozo1);
-                decimal szumA = nemVallalkozok.Sum(s => (decimal?)s.NyugdijJarulekAlap) ?? 0;
+                decimal szumA = nemVallalkozok.Sum(s => s.NyugdijJarulekAlap) ?? 0;
                 decimal szumOsszesBer = nemNyugdijasVallalkozok.Sum(s => (decimal?)(s.OsszesBer + s.EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles)) ?? 0;
                 szumA += szumOsszesBer + nyugdijJarulekKotelesSum;
 
@@ -227,7 +227,7 @@ namespace Ber
                 AdatlapMezoHozzaad("IV_" + honap.ToString() + "-A", szumA);
                 szumASum += szumA;
 
-                decimal szumBosszeg = nemVallalkozok.Sum(s => (decimal?)(s.NyugdijjJarulekOsszeg + s.TermEgeszsegBiztJarulekOsszeg + s.PenzbeliEgeszsegBiztJarulekOsszeg + s.CsaladiKedvTermbenijarOsszeg + s.CsaladiKedvPenzbenijarOsszeg + s.CsaladiKedvNyugdijjarOsszeg)) ?? 0;
+                decimal szumBosszeg = nemVallalkozok.Sum(s => s.NyugdijjJarulekOsszeg + s.TermEgeszsegBiztJarulekOsszeg + s.PenzbeliEgeszsegBiztJarulekOsszeg + s.CsaladiKedvTermbenijarOsszeg + s.CsaladiKedvPenzbenijarOsszeg + s.CsaladiKedvNyugdijjarOsszeg) ?? 0;
                 szumBosszeg += szumOsszesBer * 0.17m + nyugdijJarulekKotelesSum * 0.1m;
 
                 decimal azOsszeg = szumBosszeg;
@@ -239,7 +239,7 @@ namespace Ber
                 AdatlapMezoHozzaad("IV_" + honap.ToString() + "-B", szumBosszeg);
                 szumBSum += szumBosszeg;
                                 
-                decimal szumCosszeg = szfjl2.Sum(s => (decimal?)(s.CsaladiKedvTermbenijarOsszeg + s.CsaladiKedvPenzbenijarOsszeg + s.CsaladiKedvNyugdijjarOsszeg)) ?? 0;
+                decimal szumCosszeg = szfjl2.Sum(s => s.CsaladiKedvTermbenijarOsszeg + s.CsaladiKedvPenzbenijarOsszeg + s.CsaladiKedvNyugdijjarOsszeg) ?? 0;
                 azOsszeg -= szumCosszeg;
                                 
                 var azC = kilepoAdatlapAdatLista.FirstOrDefault(h => h.Cimke == "IV_" + honap.ToString() + "-C");

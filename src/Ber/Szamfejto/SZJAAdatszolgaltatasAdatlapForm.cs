@@ -67,7 +67,6 @@ namespace Ber
             K91GridView.errorProvider = errorProviderAll;
 
             var cell = new DataGridViewComboBoxCell();
-            cell = new DataGridViewComboBoxCell();
             cell.Items.Clear();
             cell.DropDownWidth = 320;
             cell.FlatStyle = FlatStyle.Flat;
@@ -103,7 +102,7 @@ namespace Ber
                 JellegListaControl.KivalasztottAzon = adat.Jelleg;
                 HozottAdatChBox.Text = adat.VanHozottAdat ? "X" : "";
                 AdatokGridFeltoltese();
-                RendNyilSzamaUpDown.Value = (decimal)adat.RendelkezoNyilatkozatokSzama;
+                RendNyilSzamaUpDown.Value = adat.RendelkezoNyilatkozatokSzama;
 
                 K37HelyesbitChBox.Text = adat.K37Helyesbit ? "I" : "N";
                 K71HelyesbitChBox.Text = adat.K71Helyesbit ? "I" : "N";
