@@ -72,7 +72,7 @@ namespace Ber.Tests
             var jv = DB.Jogviszonyok().First(j => j.JOGAZON == 3);
             var minta = jv.SZAMFEJT.First();
             for (int i = 0; i < 15; i++)
-                jv.SZAMFEJT.Add(new SZAMFEJT { JOGVISZONY = jv, AKTUALIS = true, IDOSZAK = 10, FOGJEL = "6", FOGMOD = "7",
+                jv.SZAMFEJT.Add(new SZAMFEJT { JOGVISZONY = jv, AKTUALIS = true, IDOSZAK = 10, FOGJEL = Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztatas6, FOGMOD = Allando.FoglalkoztatasModja.MezogazdIdeny7,
                     SzamfejtesKezdet = minta.SzamfejtesKezdet, SzamfejtesVeg = minta.SzamfejtesVeg, OsszesBer = 1000, LedolgozottNapokSzama = 1 });
             var lap = Lapok(Kitolt(), 3);
             Assert.Equal("03", lap.Elem(1, "egyszfog_jellege_14").Value);

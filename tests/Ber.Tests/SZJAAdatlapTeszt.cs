@@ -62,7 +62,7 @@ namespace Ber.Tests
                 Assert.Equal(80000m, adatok.Single(a => a.Cimke == "2-D").SzamErtek);
                 Assert.DoesNotContain(adatok, a => a.Cimke == "3-B");
                 var fej = db.SzemelySZJAAdat.Single(a => a.SZEMAZON == 5);
-                Assert.Equal("M", fej.IgazolasTipus);
+                Assert.Equal(Allando.SZJAIgazolasTipus.Munkaltatoi_M, fej.IgazolasTipus);
                 Assert.Equal("6720", fej.K110Iranyitoszam);
                 Assert.Equal("Szeged", fej.K110Helyseg);
                 Assert.Equal("utca", fej.K110KozteruletJellege);
@@ -99,7 +99,7 @@ namespace Ber.Tests
             Assert.Equal(new[] { "Kérdés", "SZJA adatlap", "Kérdés" }, uzenetek);
             using (var db = new DbForintBer(Kapcsolat))
             {
-                Assert.Equal("E", db.SzemelySZJAAdat.Single(a => a.SZEMAZON == 4).IgazolasTipus);
+                Assert.Equal(Allando.SZJAIgazolasTipus.Egyeb_E, db.SzemelySZJAAdat.Single(a => a.SZEMAZON == 4).IgazolasTipus);
                 Assert.Equal(1650000m, db.SZJAAdatlapAdat.Single(a => a.SZEMAZON == 4 && a.Cimke == "1-D").SzamErtek);
             }
         }
