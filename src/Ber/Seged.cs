@@ -3,19 +3,6 @@ using System.Windows.Forms;
 
 namespace Ber
 {
-    /// <summary>Azonosító-szöveg pár (pl. legördülő lista eleme)</summary>
-    public class AzonSzovegPar<TA, TS>
-    {
-        public AzonSzovegPar(TA azon, TS szoveg)
-        {
-            Azon = azon;
-            Szoveg = szoveg;
-        }
-
-        public TA Azon { get; }
-        public TS Szoveg { get; }
-    }
-
     /// <summary>Homokóra-kurzor a blokk végéig</summary>
     public class HourGlass : IDisposable
     {

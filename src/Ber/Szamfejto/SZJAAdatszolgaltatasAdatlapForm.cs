@@ -72,10 +72,10 @@ namespace Ber
             cell.FlatStyle = FlatStyle.Flat;
             cell.ValueMember = "Azon";
             cell.DisplayMember = "Szoveg";
-            cell.Items.Add(new AzonSzovegPar<string, string>("", ""));
+            cell.Items.Add(new Allando.KodElem("", ""));
             foreach (var item in new Allando.SZJAK71().ToList())
             {
-                cell.Items.Add(new AzonSzovegPar<string, string>(item.Azon, item.Azon + "-" + item.Szoveg));
+                cell.Items.Add(new Allando.KodElem(item.Azon, item.Azon + "-" + item.Szoveg));
             }
 
             K71_KOVETOEN.CellTemplate = cell;
